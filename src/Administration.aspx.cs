@@ -314,13 +314,6 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         }
     }
     /// <summary>
-    /// Doubles single quotes so the value can sit inside a quoted SQL literal.
-    /// </summary>
-    private static string SqlText(string value)
-    {
-        return Convert.ToString(value).Replace("'", "''");
-    }
-    /// <summary>
     /// Accepts only text that parses as a 64-bit integer after trimming, and throws FormatException
     /// otherwise. The result is written with invariant culture, so it carries no group separators.
     /// </summary>

@@ -175,6 +175,30 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
     }
 
     /// <summary>
+    /// Fills the batch lists of the moderation and fail-grade settings with the students' batch
+    /// years, newest first.
+    /// </summary>
+    private void loadbatch()
+    {
+        try
+        {
+            ddlmodbatch.Items.Clear();
+            ddlfailbatch.Items.Clear();
+            ds = d2.BindBatch();
+            foreach (DropDownList batchList in new[] { ddlmodbatch, ddlfailbatch })
+            {
+                batchList.DataSource = ds;
+                batchList.DataTextField = "batch_year";
+                batchList.DataValueField = "batch_year";
+                batchList.DataBind();
+            }
+        }
+        catch
+        {
+        }
+    }
+
+    /// <summary>
     /// Turns a code into plain digits so only a number is placed in the query text, e.g. " 0012 "
     /// gives "12" and "-5" stays "-5". Blank, null or non-numeric input throws FormatException,
     /// which the college-change catch swallows, so the lists after that point stay unloaded.

@@ -11,8 +11,6 @@ using System.Drawing.Imaging;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
-using Excel = Microsoft.Office.Interop.Excel;
-using ExcelDataReader;
 using FarPoint.Web.Spread;
 using FarPoint.Web.Spread.Model;
 
@@ -20,16 +18,6 @@ using FarPoint.Web.Spread.Model;
 
 public partial class SecuritySettings : System.Web.UI.Page
 {
-    /// <summary>
-    /// Doubles every single quote so a value can sit inside a '...' SQL literal without ending it
-    /// early. Null comes back as null, and callers that later call Trim or concatenate must allow
-    /// for that.
-    /// </summary>
-    private static string EscapeSql(string value)
-    {
-        return value == null ? value : value.Replace("'", "''");
-    }
-
     protected void btntypesave_Click(object sender, EventArgs e)
     {
         try

@@ -13,12 +13,10 @@ using System.Drawing;
 using DravanoDataAccess;
 using System.Web.UI.WebControls;
 using System.Data;
-using Gios.Pdf;
 using System.Drawing;
 using FarPoint.Web.Spread;
 
 using System.Collections.Generic;
-using BalAccess;
 using Farpoint = FarPoint.Web.Spread;
 public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {

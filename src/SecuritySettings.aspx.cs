@@ -11,15 +11,6 @@ using System.Web.UI.WebControls.WebParts;
 public partial class SecuritySettings : System.Web.UI.Page
 {
     /// <summary>
-    /// Doubles each single quote so the value can sit inside a '...' SQL literal, e.g. it's becomes
-    /// it''s. A null input comes back as null.
-    /// </summary>
-    private static string EscapeSql(string value)
-    {
-        return value == null ? null : value.Replace("'", "''");
-    }
-
-    /// <summary>
     /// Appends twelve items with values "1" to "12" in calendar order. Items are added, not
     /// replaced, so this expects an empty list.
     /// </summary>
