@@ -11,6 +11,29 @@ using System.Web.UI.WebControls.WebParts;
 public partial class SecuritySettings : System.Web.UI.Page
 {
     /// <summary>
+    /// The signed-in user's group decides whether rights are read per user (singleuser "True") or
+    /// per group. The first request lists the colleges, starts in individual mode and loads the
+    /// first college and section 0.
+    /// </summary>
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        group_user = Convert.ToString(Session["group_code"]).Trim();
+        singleuser = group_user == "" || group_user == "0" || group_user == "-1" ? "True" : "False";
+        collegecode1 = ddlcollege.SelectedValue;
+        if (!IsPostBack)
+        {
+            ddlcollege.DataSource = d2.select_method_wo_parameter("select college_code,collname from collinfo order by college_code", "Text");
+            ddlcollege.DataTextField = "collname";
+            ddlcollege.DataValueField = "college_code";
+            ddlcollege.DataBind();
+            collegecode1 = ddlcollege.SelectedValue;
+            rdb_ind.Checked = true;
+            ddlcollege_SelectedIndexChanged(sender, e);
+            btnWebRights_0_Click(sender, e);
+        }
+    }
+
+    /// <summary>
     /// Appends twelve items with values "1" to "12" in calendar order. Items are added, not
     /// replaced, so this expects an empty list.
     /// </summary>
