@@ -37,6 +37,7 @@ public class StartTests : PageTest
         Assert.Equal(2, page.TickedTexts("ddluser").Count);
         page = page.Tick("ddluser", "clerk").Change("ddluser");
         Assert.Equal(new[] { "clerk" }, page.TickedTexts("ddluser"));
+        Assert.Equal("User(1)", page.Text("txtuser"));
         Assert.False(page.Checked("chk_alluser"));
     }
 
@@ -45,6 +46,8 @@ public class StartTests : PageTest
     {
         string[] buttons = { "btnWebRights_0", "btnSettings_1", "btnFineAmt_2", "btnFinancePrint_3", "btnCOE_4", "btnAttendance_5", "btnTransRemind_6", "btnSMSTemp_7", "btnAdmissionProc_8", "btnHRSettings_9", "btnUserDegRights_10", "btnWebsitePayment_11", "btninvigilation_12" };
         string[] sections = { "div1WebFormRights", "div2Settings", "div3FineAmount", "div4FinPrintSet", "div5COE", "div6Attendance", "div7TransRemind", "div8SMS", "div9Admission", "div10Hr", "div11UserDeg", "div12WebPay", "div13Invigilation" };
+        Sql("insert into Registration values(3,2020,1,13,0,0,''); insert into syllabus_master values(1,3,2020,1)");
+        Sql("insert into CriteriaForInternal values(10,'Cycle Test 1',1); insert into Exam_type values(10)");
         var page = SignIn();
         for (int i = 0; i < buttons.Length; i++)
         {
@@ -52,6 +55,9 @@ public class StartTests : PageTest
             Assert.Equal(new[] { sections[i] }, sections.Where(page.Shown).ToArray());
             Assert.Contains("#EB162C", page.Html.GetElementbyId(buttons[i]).GetAttributeValue("style", ""));
             Assert.DoesNotContain("#EB162C", page.Html.GetElementbyId(buttons[(i + 1) % buttons.Length]).GetAttributeValue("style", ""));
+            Assert.Equal(i != 4, page.Shown("btnsave"));
+            Assert.Equal(i == 4, page.Shown("btnsave_coe"));
+            if (i == 12) Assert.Equal(new[] { "Cycle Test 1" }, page.TickedTexts("cbl_cycletest"));
             if (i == 7) Assert.Equal(new[] { "---Select---", "Attendance", "CAM", "Finance", "University Result", "Attendance Cummulative" }, page.Options("ddlmainpurpose"));
         }
     }

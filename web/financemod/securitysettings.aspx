@@ -484,7 +484,7 @@
                                         <center>
                                             <asp:GridView ID="grditset" runat="server" AutoGenerateColumns="false" Visible="false" GridLines="Both" OnRowDataBound="grditset_rowbound" OnRowCommand="grditset_rowcommand">
                                                 <Columns>
-                                                    <asp:TemplateField HeaderText="S.No" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center">
+                                                    <asp:TemplateField HeaderText="S.No" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center" HeaderStyle-Width="">
                                                         <ItemTemplate>
                                                             <center>
                                                                 <asp:Label ID="lbl_sno" runat="server" Text='<%# Eval("sno") %>'></asp:Label>
@@ -493,7 +493,7 @@
                                                         </ItemTemplate>
                                                         <ItemStyle HorizontalAlign="Right" />
                                                     </asp:TemplateField>
-                                                    <asp:TemplateField HeaderText="From Range" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center">
+                                                    <asp:TemplateField HeaderText="From Range" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center" HeaderStyle-Width="">
                                                         <ItemTemplate>
                                                             <center>
                                                                 <asp:Label ID="lbl_frmamnt" runat="server" Text='<%# Eval("itfrmamnt") %>'></asp:Label>
@@ -501,7 +501,7 @@
                                                         </ItemTemplate>
                                                         <ItemStyle HorizontalAlign="Right" />
                                                     </asp:TemplateField>
-                                                    <asp:TemplateField HeaderText="To Range" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center">
+                                                    <asp:TemplateField HeaderText="To Range" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center" HeaderStyle-Width="">
                                                         <ItemTemplate>
                                                             <center>
                                                                 <asp:Label ID="lbl_toamnt" runat="server" Text='<%# Eval("ittoamnt") %>'></asp:Label>
@@ -509,7 +509,7 @@
                                                         </ItemTemplate>
                                                         <ItemStyle HorizontalAlign="Right" />
                                                     </asp:TemplateField>
-                                                    <asp:TemplateField HeaderText="Mode" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center">
+                                                    <asp:TemplateField HeaderText="Mode" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center" HeaderStyle-Width="">
                                                         <ItemTemplate>
                                                             <center>
                                                                 <asp:Label ID="lbl_itmode" runat="server" Text='<%# Eval("itmode") %>'></asp:Label>
@@ -517,7 +517,7 @@
                                                         </ItemTemplate>
                                                         <ItemStyle HorizontalAlign="Right" />
                                                     </asp:TemplateField>
-                                                    <asp:TemplateField HeaderText="Amt/Per" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center">
+                                                    <asp:TemplateField HeaderText="Amt/Per" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center" HeaderStyle-Width="">
                                                         <ItemTemplate>
                                                             <center>
                                                                 <asp:Label ID="lbl_itamntorper" runat="server" Text='<%# Eval("itamntorper") %>'></asp:Label>
@@ -525,7 +525,7 @@
                                                         </ItemTemplate>
                                                         <ItemStyle HorizontalAlign="Right" />
                                                     </asp:TemplateField>
-                                                    <asp:TemplateField HeaderText="Gender" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center">
+                                                    <asp:TemplateField HeaderText="Gender" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center" HeaderStyle-Width="">
                                                         <ItemTemplate>
                                                             <center>
                                                                 <asp:Label ID="lbl_gender" runat="server" Text='<%# Eval("gender") %>'></asp:Label>
@@ -533,7 +533,7 @@
                                                         </ItemTemplate>
                                                         <ItemStyle HorizontalAlign="Right" />
                                                     </asp:TemplateField>
-                                                    <asp:TemplateField HeaderText="Delete" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center">
+                                                    <asp:TemplateField HeaderText="Delete" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center" HeaderStyle-Width="">
                                                         <ItemTemplate>
                                                             <center>
                                                                 <asp:Button ID="btn_del" runat="server" Text="DELETE" OnClick="btn_del_Click" />
@@ -541,7 +541,7 @@
                                                         </ItemTemplate>
                                                         <ItemStyle HorizontalAlign="Right" />
                                                     </asp:TemplateField>
-                                                    <asp:TemplateField HeaderText="Update" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center">
+                                                    <asp:TemplateField HeaderText="Update" HeaderStyle-BackColor="#0CA6CA" HeaderStyle-HorizontalAlign="Center" HeaderStyle-Width="">
                                                         <ItemTemplate>
                                                             <center>
                                                                 <asp:Button ID="btn_update" runat="server" Text="Update" OnClick="btn_update_Click" />
