@@ -48,22 +48,6 @@ public abstract class PageTest
         }
     }
 
-    /// <summary>The rows of a query, each as its columns' text.</summary>
-    public static List<string[]> Rows(string sql)
-    {
-        using (TSqlConnection connection = new TSqlConnection("Data Source=" + Database + ";Version=3"))
-        {
-            connection.Open();
-            var command = connection.CreateCommand();
-            command.CommandText = sql;
-            var rows = new List<string[]>();
-            using (var reader = command.ExecuteReader())
-                while (reader.Read())
-                    rows.Add(Enumerable.Range(0, reader.FieldCount).Select(i => Convert.ToString(reader.GetValue(i))).ToArray());
-            return rows;
-        }
-    }
-
     /// <summary>Signs in through the sign-in stand-in and opens the page.</summary>
     public static FormPage SignIn(string user = "admin")
     {
@@ -197,12 +181,6 @@ public class FormPage
     public List<string> Options(string id)
     {
         return Html.GetElementbyId(id).Descendants("option").Select(o => HttpUtility.HtmlDecode(o.InnerText)).ToList();
-    }
-
-    public string Selected(string id)
-    {
-        var option = Html.GetElementbyId(id).Descendants("option").FirstOrDefault(o => o.Attributes["selected"] != null);
-        return option == null ? null : HttpUtility.HtmlDecode(option.InnerText);
     }
 
     /// <summary>A check-box or radio-button list's items: input id and label text.</summary>
