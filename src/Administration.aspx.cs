@@ -198,9 +198,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     // with the table rows.
                     string value1 = Convert.ToString(mastersetting.Tables[0].Rows[tc]["Certificate_ID"]);
                     string tc_setting = "select * from Master_Settings where settings='CertificateFormatSetting' and value like '" + value1 + "$%'";
-                    if (!string.IsNullOrEmpty(tc_setting))
+                    DataSet dsTcSetting = d2.select_method_wo_parameter(tc_setting, "Text");
+                    if (dsTcSetting.Tables[0].Rows.Count > 0)
                     {
-                        tc1.SelectedIndex = tc1.Items.IndexOf(tc1.Items.FindByValue(tc_setting));
+                        // The value reads Certificate_ID$format, e.g. "2$3" selects "Format 4".
+                        tc1.SelectedIndex = tc1.Items.IndexOf(tc1.Items.FindByValue(Convert.ToString(dsTcSetting.Tables[0].Rows[0]["value"]).Split('$')[1]));
 
                     }
 

@@ -92,12 +92,19 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             DataSet dsapplication = dasri.select_method_wo_parameter(headquery, "Text");
             ddleappheader.Items.Clear();
             ddleappledger.Items.Clear();
+            ddl_admissionH.Items.Clear();
+            ddl_admissionL.Items.Clear();
             if (dsapplication.Tables.Count > 0 && dsapplication.Tables[0].Rows.Count > 0)
             {
                 ddleappheader.DataSource = dsapplication;
                 ddleappheader.DataTextField = "HeaderName";
                 ddleappheader.DataValueField = "HeaderPK";
                 ddleappheader.DataBind();
+                ddl_admissionH.DataSource = dsapplication;
+                ddl_admissionH.DataTextField = "HeaderName";
+                ddl_admissionH.DataValueField = "HeaderPK";
+                ddl_admissionH.DataBind();
+                ddl_admissionH_SelectedIndexChanged(sender, e);
 
                 #endregion
 
@@ -148,6 +155,9 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             educationLevel();
             loadAppLedger();
             bind_mess();
+            bind_store();
+            bindalternatesubject();
+            BindTc_grid();
             //For Include Department in HR Settings
             loadhrdept();
             // After the HR department list is reloaded, its selection and summary text are reset.
@@ -266,6 +276,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             {
                 btnsave.Visible = true;
                 btnsave_coe.Visible = false;
+                bindspread();
             }
             if (TabContainer1.SelectedIndex == 5)
             {
@@ -426,9 +437,9 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             {
                 temp = ""; hrandval = ""; hr_val = "";
                 count = 0;
-                // Single quotes are doubled so the day text stays inside the quoted SQL literal
-                // below.
-                day_val = (fine_spread.Sheets[0].RowHeader.Cells[loop_val_row, 1].Text ?? string.Empty).Replace("'", "''");
+                // The day name sits in column 0, as bindspread writes it. Single quotes are doubled
+                // so the day text stays inside the quoted SQL literal below.
+                day_val = (fine_spread.Sheets[0].Cells[loop_val_row, 0].Text ?? string.Empty).Replace("'", "''");
                 for (loop_val_col = 1; loop_val_col <= hours_val; loop_val_col++)
                 {
                     count++;

@@ -570,6 +570,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 chk_alluser.Checked = false;
                 txtuser.Text = "User(" + seatcout + ")";
             }
+            bindstaffcode();
             bindAttendanceHourSetting();
         }
         catch (Exception ex)

@@ -28,6 +28,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             ddlcollege.DataBind();
             collegecode1 = ddlcollege.SelectedValue;
             rdb_ind.Checked = true;
+            BindReqType();
             ddlcollege_SelectedIndexChanged(sender, e);
             btnWebRights_0_Click(sender, e);
         }

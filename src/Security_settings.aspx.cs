@@ -37,7 +37,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             int cout = 0;
-            txt_Store.Text = "--Select--";
+            txtaltsub.Text = "--Select--";
 
             if (cbaltsub.Checked == true)
             {

@@ -48,6 +48,19 @@ public abstract class PageTest
         }
     }
 
+    /// <summary>The first column of the first row that the query gives, as text; null when there is no row.</summary>
+    public static string Scalar(string sql)
+    {
+        using (TSqlConnection connection = new TSqlConnection("Data Source=" + Database + ";Version=3"))
+        {
+            connection.Open();
+            var command = connection.CreateCommand();
+            command.CommandText = sql;
+            object value = command.ExecuteScalar();
+            return value == null || value is DBNull ? null : Convert.ToString(value);
+        }
+    }
+
     /// <summary>Signs in through the sign-in stand-in and opens the page.</summary>
     public static FormPage SignIn(string user = "admin")
     {
@@ -170,6 +183,25 @@ public class FormPage
         var node = Html.GetElementbyId(id);
         Assert.True(node != null, "no control " + id);
         return HttpUtility.HtmlDecode(node.Name == "input" ? node.GetAttributeValue("value", "") : node.InnerText.Trim());
+    }
+
+    /// <summary>The value the form would post under this name, e.g. a grid cell's "fine_spread$0_1".</summary>
+    public string Value(string name)
+    {
+        return fields.ContainsKey(name) ? fields[name][0] : null;
+    }
+
+    public bool Enabled(string id)
+    {
+        return Html.GetElementbyId(id).Attributes["disabled"] == null;
+    }
+
+    /// <summary>A drop-down's selected option text (the first option when none is marked).</summary>
+    public string Selected(string id)
+    {
+        var options = Html.GetElementbyId(id).Descendants("option").ToList();
+        var chosen = options.FirstOrDefault(o => o.Attributes["selected"] != null) ?? options.FirstOrDefault();
+        return chosen == null ? null : HttpUtility.HtmlDecode(chosen.InnerText);
     }
 
     public bool Checked(string id)
