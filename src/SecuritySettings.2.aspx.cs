@@ -126,6 +126,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             }
             #endregion
             loadfinyear();
+            load_feetype();
             loadheader();
             loadled();
 
@@ -133,8 +134,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             loadtapal_ledger();
             loadFineHeader();
             loadFineLedger();
+            loadFineHeaderreamd();
             bindBtch();
             binddeg();
+            bindBtchRe();
+            binddegRe();
             binddept();
             loadTransportHeader();
             loadTransportLedger();

@@ -539,13 +539,13 @@ public partial class SecuritySettings : System.Web.UI.Page
 
             string advsql = "select * from advance_payment_settings where collegecode='" + collegecode + "'";
             DataSet adv = dasri.select_method_wo_parameter(advsql, "text");
-            // Existing advance rows are cleared before the inserts below, so a save replaces the
-            // stored selection instead of adding to it. When this college has no rows yet, nothing
-            // is cleared.
+            // This college's advance rows are cleared before the inserts below, so a save replaces
+            // its stored selection instead of adding to it; other colleges' rows stay.
             if (adv.Tables[0].Rows.Count > 0)
             {
-                value = "truncate table advance_payment_settings";
-                dasri.update_method_wo_parameter(value, "Text");
+                System.Collections.Hashtable advCollege = new System.Collections.Hashtable();
+                advCollege["college"] = ddlcollege.SelectedValue;
+                dasri.insert_method("delete from advance_payment_settings where collegecode=@college", advCollege, "Text");
             }
 
             // Every fee ticked in ddlfeetype is stored with mode 'Monthwise', and every fee ticked
@@ -581,8 +581,16 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             // The list excludes the Income & Expenditure, Misc, Cash and Fine types and any bank
             // name. It is limited to account headers of the financial year held in fin_startdate
-            // and fin_enddate. With no wildcard, each not like works as a plain inequality under
-            // the column's collation.
+            // and fin_enddate, the financial year of account_info that holds today. With no
+            // wildcard, each not like works as a plain inequality under the column's collation.
+            System.Collections.Hashtable today = new System.Collections.Hashtable();
+            today["today"] = DateTime.Today.ToString("yyyy-MM-dd");
+            DataSet finYear = dasri.select_method("select finyear_start,finyear_end from account_info where finyear_start<=@today and finyear_end>=@today", today, "Text");
+            if (finYear.Tables[0].Rows.Count > 0)
+            {
+                fin_startdate = Convert.ToDateTime(finYear.Tables[0].Rows[0]["finyear_start"]).ToString("yyyy-MM-dd");
+                fin_enddate = Convert.ToDateTime(finYear.Tables[0].Rows[0]["finyear_end"]).ToString("yyyy-MM-dd");
+            }
             DataSet ds = dasri.select_method_wo_parameter("select distinct fee_code,fee_type,priority from fee_info where (fee_type not like 'Income & Expenditure' and fee_type not like 'Misc' and fee_type not like 'Cash' and fee_type not like 'Fine') and fee_type not in(select distinct bankname from bank_master1) and header_id in(select acctheader.header_id from account_info,acctheader where acctheader.acct_id=account_info.acct_id and  finyear_start='" + fin_startdate + "' and finyear_end='" + fin_enddate + "') order by fee_code ", "text");
             DataSet ds1 = dasri.select_method_wo_parameter("select distinct fee_code,fee_type,priority from fee_info where (fee_type not like 'Income & Expenditure' and fee_type not like 'Misc' and fee_type not like 'Cash' and fee_type not like 'Fine') and fee_type not in(select distinct bankname from bank_master1) and header_id in(select acctheader.header_id from account_info,acctheader where acctheader.acct_id=account_info.acct_id and  finyear_start='" + fin_startdate + "' and finyear_end='" + fin_enddate + "') order by fee_code ", "text");
             if (ds.Tables[0].Rows.Count > 0)

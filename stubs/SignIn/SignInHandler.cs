@@ -1,6 +1,6 @@
 // Stand-in for the product's sign-in, which is not part of this code: signin.axd?user=USERID looks
-// the user id up in usermaster, puts usercode and group_code into the session as the real sign-in
-// would, and opens the Security Settings page. It checks no password.
+// the user id up in usermaster, puts usercode and group_code (a member's "7;1" gives its group, 7)
+// into the session as the real sign-in would, and opens the Security Settings page. It checks no password.
 using System.Collections;
 using System.Data;
 using System.Web;
@@ -24,7 +24,7 @@ namespace SignIn
                 if (found.Tables[0].Rows.Count > 0)
                 {
                     context.Session["usercode"] = found.Tables[0].Rows[0]["user_code"].ToString();
-                    context.Session["group_code"] = found.Tables[0].Rows[0]["group_code"].ToString();
+                    context.Session["group_code"] = found.Tables[0].Rows[0]["group_code"].ToString().Split(';')[0];
                     context.Response.Redirect("financemod/securitysettings.aspx");
                     return;
                 }
