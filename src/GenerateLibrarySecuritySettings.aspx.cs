@@ -248,7 +248,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                             {
                                 string deptvalue = Convert.ToString(cblOdept.Items[row1].Value);
 
-                                string SetnQry = batchvalue + "-" + deptvalue + "-ReAdmissionFessSettings";
+                                string SetnQry = batchvalue + "-" + deptvalue + "-FineLedgerValue";
 
                                 SetQuery = " select LinkValue from New_InsSettings where LinkName='" + SetnQry + "'  and user_code ='" + selected_usercode + "' and college_code ='" + ddl_otColleges.SelectedItem.Value + "'";
                                 strvalue2 = Convert.ToString(d2.GetFunction(SetQuery));
@@ -324,12 +324,12 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 strvalue2 = Convert.ToString(d2.GetFunction(SetQuery));
                                 if (strvalue2 != "0")
                                 {
-                                    if (ddlreadmldsnd.Items.Count > 0)
+                                    if (ddlreadmhdsnd.Items.Count > 0)
                                     {
-                                        for (int sd = 0; sd < ddlreadmldsnd.Items.Count; sd++)
+                                        for (int sd = 0; sd < ddlreadmhdsnd.Items.Count; sd++)
                                         {
-                                            if (Convert.ToString(ddlreadmldsnd.Items[sd].Value) == strvalue2.Split('~')[2])
-                                                ddlreadmldsnd.SelectedIndex = sd;
+                                            if (Convert.ToString(ddlreadmhdsnd.Items[sd].Value) == strvalue2.Split('~')[2])
+                                                ddlreadmhdsnd.SelectedIndex = sd;
                                         }
 
                                         loadReadmLdFine();

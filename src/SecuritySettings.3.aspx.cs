@@ -571,6 +571,9 @@ public partial class SecuritySettings : System.Web.UI.Page
                 txtuser.Text = "User(" + seatcout + ")";
             }
             bindstaffcode();
+            loadUserRightsOtCol();
+            loadTcCollege();
+            ddlTcCollege_OnIndexChange(sender, e);
             bindAttendanceHourSetting();
         }
         catch (Exception ex)

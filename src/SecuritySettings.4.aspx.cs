@@ -108,7 +108,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 }
                 else
                 {
-                    chk_ledg.Checked = false;
+                    chk_ledgOt.Checked = false;
                 }
             }
         }

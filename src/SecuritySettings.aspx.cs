@@ -29,6 +29,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             collegecode1 = ddlcollege.SelectedValue;
             rdb_ind.Checked = true;
             BindReqType();
+            loadPaymode();
             ddlcollege_SelectedIndexChanged(sender, e);
             btnWebRights_0_Click(sender, e);
         }

@@ -331,7 +331,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string usercodenew = Convert.ToString(Session["usercode"]);
             string collegecodenew = collegecode1;
 
-            if (ddlcollege.Items.Count > 0)
+            if (ddl_otColleges.Items.Count > 0)
             {
                 collegecodenew = Convert.ToString(ddl_otColleges.SelectedItem.Value);
             }
@@ -362,7 +362,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string usercodenew = Convert.ToString(Session["usercode"]);
             string collegecodenew = collegecode1;
 
-            if (ddlcollege.Items.Count > 0)
+            if (ddl_otColleges.Items.Count > 0)
             {
                 collegecodenew = Convert.ToString(ddl_otColleges.SelectedItem.Value);
             }
