@@ -492,8 +492,8 @@ public partial class SecuritySettings : System.Web.UI.Page
             FpSpread1.SaveChanges();
             FarPoint.Web.Spread.SheetView Sheetview1 = FpSpread1.Sheets[0];
             int rowCnt = 0, flat = 0;
-            Sheetview1.RowCount = Sheetview1.RowCount + 1;
             rowCnt = Sheetview1.RowCount;
+            Sheetview1.RowCount = Sheetview1.RowCount + 1;
 
             FpSpread1.Sheets[0].ColumnCount = 5;
             lblerrvel.Visible = false;

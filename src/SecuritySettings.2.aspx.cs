@@ -175,6 +175,18 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             bindModerSem();
             loadMainJrHed();
             BindClassifyBatchYear();
+            drp_edulevel_SelectedIndexChanged(sender, e);
+            drp_edu_SelectedIndexChanged(sender, e);
+            ddlminicamode_SelectedIndexChanged(sender, e);
+            binddegree();
+            BindExamYear1();
+            // The exam-period and result-publish years are the college's exam years too.
+            foreach (DropDownList yearList in new[] { ddlemyear, ddlExamYearResult })
+            {
+                yearList.Items.Clear();
+                foreach (ListItem year in ddlRevalExamYear.Items)
+                    yearList.Items.Add(new ListItem(year.Text, year.Value));
+            }
             loadfromyear();
             loadfinanceyear();
             //new Finance settings

@@ -757,6 +757,14 @@ public partial class SecuritySettings : System.Web.UI.Page
                 ddlModerApplicableEduLevel.DataValueField = "Edu_Level";
                 ddlModerApplicableEduLevel.DataBind();
             }
+            // The exam cell's other level pickers list the same levels.
+            foreach (DropDownList eduList in new[] { drp_edulevel, drp_edu, ddlminicamode })
+            {
+                eduList.DataSource = ds;
+                eduList.DataTextField = "Edu_Level";
+                eduList.DataValueField = "Edu_Level";
+                eduList.DataBind();
+            }
             if (ddlModerApplicableEduLevel.Items.Count > 0)
             {
                 string eduleve = Convert.ToString(ddlModerApplicableEduLevel.SelectedValue).Trim();

@@ -908,14 +908,16 @@ public partial class SecuritySettings : System.Web.UI.Page
                 string[] values = get_value.Split(';');
                 if (values.GetUpperBound(0) > 0)
                 {
+                    // The lists are bound first, so the stored header and then its ledger can be
+                    // selected in them.
+                    loadchallanHeader();
                     ddleappheader.Text = values[0].ToString();
+                    loadchallanledger();
                     ddleappledger.Text = values[1].ToString();
                     if (values.GetUpperBound(0) == 2)
                     {
                         txtappfee.Text = values[2].ToString();
                     }
-                    loadchallanHeader();
-                    loadchallanledger();
                 }
             }
             else

@@ -278,11 +278,11 @@
             <asp:Label ID="lblmark" runat="server" Text="" />
             <asp:TextBox ID="txtmark" runat="server" />
             <asp:Button ID="Button1" runat="server" Text="Button1" OnClick="Button1_Click1" />
-            <asp:DropDownList ID="drp_edulevel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drp_edulevel_SelectedIndexChanged"><asp:ListItem Value="UG">UG</asp:ListItem><asp:ListItem Value="PG">PG</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="drp_edulevel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drp_edulevel_SelectedIndexChanged"></asp:DropDownList>
             <asp:DropDownList ID="ddlBatchYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBatchYear_SelectedIndexChanged"></asp:DropDownList>
             <asp:Label ID="lblerrvel" runat="server" Text="" />
             <FarPoint:FpSpread ID="FpSpread1" runat="server" />
-            <asp:DropDownList ID="drp_edu" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drp_edu_SelectedIndexChanged"><asp:ListItem Value="UG">UG</asp:ListItem><asp:ListItem Value="PG">PG</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="drp_edu" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drp_edu_SelectedIndexChanged"></asp:DropDownList>
             <asp:TextBox ID="txt_cgpa" runat="server" />
             <asp:TextBox ID="txt_clasfi" runat="server" />
             <asp:TextBox ID="txtDegree" runat="server" />
@@ -290,9 +290,9 @@
             <asp:CheckBoxList ID="cblDegree" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cblDegree_SelectedIndexChanged"></asp:CheckBoxList>
             <asp:RadioButton ID="rbdApplication" runat="server" GroupName="examapp" Text="rbdApplication" />
             <asp:RadioButton ID="rbdMarkEntry" runat="server" GroupName="examapp" Text="rbdMarkEntry" />
-            <asp:DropDownList ID="ddlemyear" runat="server"><asp:ListItem Value="0">--Select--</asp:ListItem><asp:ListItem Value="2030">2030</asp:ListItem><asp:ListItem Value="2029">2029</asp:ListItem><asp:ListItem Value="2028">2028</asp:ListItem><asp:ListItem Value="2027">2027</asp:ListItem><asp:ListItem Value="2026">2026</asp:ListItem><asp:ListItem Value="2025">2025</asp:ListItem><asp:ListItem Value="2024">2024</asp:ListItem><asp:ListItem Value="2023">2023</asp:ListItem><asp:ListItem Value="2022">2022</asp:ListItem><asp:ListItem Value="2021">2021</asp:ListItem><asp:ListItem Value="2020">2020</asp:ListItem><asp:ListItem Value="2019">2019</asp:ListItem><asp:ListItem Value="2018">2018</asp:ListItem><asp:ListItem Value="2017">2017</asp:ListItem><asp:ListItem Value="2016">2016</asp:ListItem><asp:ListItem Value="2015">2015</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="ddlemyear" runat="server"></asp:DropDownList>
             <asp:DropDownList ID="ddlemmonth" runat="server"><asp:ListItem Value="0">--Select--</asp:ListItem><asp:ListItem Value="1">JAN</asp:ListItem><asp:ListItem Value="2">FEB</asp:ListItem><asp:ListItem Value="3">MAR</asp:ListItem><asp:ListItem Value="4">APR</asp:ListItem><asp:ListItem Value="5">MAY</asp:ListItem><asp:ListItem Value="6">JUN</asp:ListItem><asp:ListItem Value="7">JUL</asp:ListItem><asp:ListItem Value="8">AUG</asp:ListItem><asp:ListItem Value="9">SEP</asp:ListItem><asp:ListItem Value="10">OCT</asp:ListItem><asp:ListItem Value="11">NOV</asp:ListItem><asp:ListItem Value="12">DEC</asp:ListItem></asp:DropDownList>
-            <asp:DropDownList ID="ddlExamYearResult" runat="server"><asp:ListItem Value="2030">2030</asp:ListItem><asp:ListItem Value="2029">2029</asp:ListItem><asp:ListItem Value="2028">2028</asp:ListItem><asp:ListItem Value="2027">2027</asp:ListItem><asp:ListItem Value="2026">2026</asp:ListItem><asp:ListItem Value="2025">2025</asp:ListItem><asp:ListItem Value="2024">2024</asp:ListItem><asp:ListItem Value="2023">2023</asp:ListItem><asp:ListItem Value="2022">2022</asp:ListItem><asp:ListItem Value="2021">2021</asp:ListItem><asp:ListItem Value="2020">2020</asp:ListItem><asp:ListItem Value="2019">2019</asp:ListItem><asp:ListItem Value="2018">2018</asp:ListItem><asp:ListItem Value="2017">2017</asp:ListItem><asp:ListItem Value="2016">2016</asp:ListItem><asp:ListItem Value="2015">2015</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="ddlExamYearResult" runat="server"></asp:DropDownList>
             <asp:DropDownList ID="ddlExamMonthResult" runat="server"><asp:ListItem Value="1">JAN</asp:ListItem><asp:ListItem Value="2">FEB</asp:ListItem><asp:ListItem Value="3">MAR</asp:ListItem><asp:ListItem Value="4">APR</asp:ListItem><asp:ListItem Value="5">MAY</asp:ListItem><asp:ListItem Value="6">JUN</asp:ListItem><asp:ListItem Value="7">JUL</asp:ListItem><asp:ListItem Value="8">AUG</asp:ListItem><asp:ListItem Value="9">SEP</asp:ListItem><asp:ListItem Value="10">OCT</asp:ListItem><asp:ListItem Value="11">NOV</asp:ListItem><asp:ListItem Value="12">DEC</asp:ListItem></asp:DropDownList>
             <asp:Button ID="btnexamsave" runat="server" Text="btnexamsave" OnClick="btnexamsave_Click" />
             <asp:CheckBox ID="chkModerApplicable" runat="server" Text="chkModerApplicable" />
@@ -317,7 +317,7 @@
             <asp:TextBox ID="txtpaydate2from" runat="server" />
             <asp:TextBox ID="txtpaydate2to" runat="server" />
             <asp:Button ID="btnsavepaydate" runat="server" Text="btnsavepaydate" OnClick="btnsavepaydate_click" />
-            <asp:DropDownList ID="ddlminicamode" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlminicamode_SelectedIndexChanged"><asp:ListItem Value="UG">UG</asp:ListItem><asp:ListItem Value="PG">PG</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="ddlminicamode" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlminicamode_SelectedIndexChanged"></asp:DropDownList>
             <asp:TextBox ID="txtminicamode" runat="server" />
             <asp:Button ID="btnminicamoderation" runat="server" Text="btnminicamoderation" OnClick="btnminicamoderation_Click" />
             <asp:Button ID="btnaddrowmark" runat="server" Text="btnaddrowmark" OnClick="btnaddrowmark_Click1" />
