@@ -178,8 +178,16 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             drp_edulevel_SelectedIndexChanged(sender, e);
             drp_edu_SelectedIndexChanged(sender, e);
             ddlminicamode_SelectedIndexChanged(sender, e);
+            ddlmarksheetaddSelectedIndexChanged(sender, e);
+            ddlmodmarkchange(sender, e);
+            failgradechange(sender, e);
+            drpmaxexternalmark(sender, e);
+            ExamAppCheck();
+            loadfinanceyearCOE();
+            loadOnlineHeadersCOE();
             binddegree();
             BindExamYear1();
+            BindExamMonth1();
             // The exam-period and result-publish years are the college's exam years too.
             foreach (DropDownList yearList in new[] { ddlemyear, ddlExamYearResult })
             {

@@ -675,12 +675,11 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             ddl_FinanceLedgerCOE.Items.Clear();
             string collegecode = (ddlcollege.Items.Count > 0) ? ddlcollege.SelectedValue : "13";
+            // Only the chosen header's ledgers are listed.
             StringBuilder strHeaderPK = new StringBuilder();
-            for (int h = 0; h < ddl_FinanceHeaderCOE.Items.Count; h++)
+            if (ddl_FinanceHeaderCOE.Items.Count > 0)
             {
-
-                strHeaderPK.Append(ddl_FinanceHeaderCOE.Items[h].Value + ",");
-
+                strHeaderPK.Append(ddl_FinanceHeaderCOE.SelectedValue + ",");
             }
             if (strHeaderPK.Length > 1)
             {

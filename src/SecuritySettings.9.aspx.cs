@@ -20,7 +20,7 @@ public partial class SecuritySettings : System.Web.UI.Page
 
     protected void btnRevaluationSubmit_OnClick(object sender, EventArgs e)
     {
-        if (ddlRevalExamYear.SelectedItem.Text.Trim() != "" && ddlRevalExamMonth.SelectedItem.Text.Trim() != "" && txtXeroxAppStartDate.Text != null && txtXeroxAppEndDate.Text != null && txtRevalAppStartDate.Text != null && txtRevalAppEndDate.Text != null)
+        if (ddlRevalExamYear.SelectedItem.Text.Trim() != "" && ddlRevalExamMonth.SelectedItem.Text.Trim() != "" && txtXeroxAppStartDate.Text.Trim() != "" && txtXeroxAppEndDate.Text.Trim() != "" && txtRevalAppStartDate.Text.Trim() != "" && txtRevalAppEndDate.Text.Trim() != "")
         {
             string year = ddlRevalExamYear.SelectedItem.Text.Trim();
             string month = ddlRevalExamMonth.SelectedValue.ToString().Trim();

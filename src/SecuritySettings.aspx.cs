@@ -30,6 +30,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             rdb_ind.Checked = true;
             BindReqType();
             loadPaymode();
+            loadFinanceTypeCoe();
             ddlcollege_SelectedIndexChanged(sender, e);
             btnWebRights_0_Click(sender, e);
         }

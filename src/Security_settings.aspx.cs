@@ -758,7 +758,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 ddlModerApplicableEduLevel.DataBind();
             }
             // The exam cell's other level pickers list the same levels.
-            foreach (DropDownList eduList in new[] { drp_edulevel, drp_edu, ddlminicamode })
+            foreach (DropDownList eduList in new[] { drp_edulevel, drp_edu, ddlminicamode, ddlmarksheetadd, ddlmodedu, ddlfialedu, DropDownList1 })
             {
                 eduList.DataSource = ds;
                 eduList.DataTextField = "Edu_Level";

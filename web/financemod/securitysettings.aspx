@@ -300,7 +300,7 @@
             <asp:DropDownList ID="ddlModerApplicableBatch" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlModerApplicableBatch_IndexChange"></asp:DropDownList>
             <asp:DropDownList ID="ddlModerApplicableSem" runat="server"></asp:DropDownList>
             <asp:TextBox ID="txtModerMaxMark" runat="server" />
-            <asp:DropDownList ID="DropDownList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drpmaxexternalmark"><asp:ListItem Value="UG">UG</asp:ListItem><asp:ListItem Value="PG">PG</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="DropDownList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drpmaxexternalmark"></asp:DropDownList>
             <asp:TextBox ID="TextBox1" runat="server" />
             <asp:DropDownList ID="ddlexamapptype" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlexamapptype_SelectedIndexChanged"><asp:ListItem Value="Application Form">Application Form</asp:ListItem><asp:ListItem Value="Semester Mark Sheet">Semester Mark Sheet</asp:ListItem><asp:ListItem Value="Course Completaion">Course Completaion</asp:ListItem><asp:ListItem Value="Consolidate Mark Sheet">Consolidate Mark Sheet</asp:ListItem><asp:ListItem Value="Online Application Fee">Online Application Fee</asp:ListItem><asp:ListItem Value="Central Valuation">Central Valuation</asp:ListItem><asp:ListItem Value="Syllabi &amp; Curricular">Syllabi &amp; Curricular</asp:ListItem><asp:ListItem Value="Revaluation">Revaluation</asp:ListItem></asp:DropDownList>
             <asp:TextBox ID="txtappfee" runat="server" />
@@ -321,18 +321,18 @@
             <asp:TextBox ID="txtminicamode" runat="server" />
             <asp:Button ID="btnminicamoderation" runat="server" Text="btnminicamoderation" OnClick="btnminicamoderation_Click" />
             <asp:Button ID="btnaddrowmark" runat="server" Text="btnaddrowmark" OnClick="btnaddrowmark_Click1" />
-            <asp:DropDownList ID="ddlmarksheetadd" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlmarksheetaddSelectedIndexChanged"><asp:ListItem Value="UG">UG</asp:ListItem><asp:ListItem Value="PG">PG</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="ddlmarksheetadd" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlmarksheetaddSelectedIndexChanged"></asp:DropDownList>
             <FarPoint:FpSpread ID="Fpmarksheetform" runat="server" />
             <asp:Button ID="btnmarkshsave" runat="server" Text="btnmarkshsave" OnClick="btnmarkshsave_Click1" />
             <asp:Button ID="btnmarkshdelete" runat="server" Text="btnmarkshdelete" OnClick="btnmarkshdelete_Click1" />
             <asp:Label ID="coemrksheeterror" runat="server" Text="" />
             <asp:DropDownList ID="ddlmodbatch" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlmodmarkchange"></asp:DropDownList>
             <asp:Label ID="lbl" runat="server" Text="" />
-            <asp:DropDownList ID="ddlmodedu" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlmodmarkchange"><asp:ListItem Value="UG">UG</asp:ListItem><asp:ListItem Value="PG">PG</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="ddlmodedu" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlmodmarkchange"></asp:DropDownList>
             <asp:TextBox ID="txtmodmark" runat="server" />
             <asp:Button ID="btnmodsave" runat="server" Text="btnmodsave" OnClick="btnmodsave_Click1" />
             <asp:DropDownList ID="ddlfailbatch" runat="server" AutoPostBack="true" OnSelectedIndexChanged="failgradechange"></asp:DropDownList>
-            <asp:DropDownList ID="ddlfialedu" runat="server" AutoPostBack="true" OnSelectedIndexChanged="failgradechange"><asp:ListItem Value="UG">UG</asp:ListItem><asp:ListItem Value="PG">PG</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="ddlfialedu" runat="server" AutoPostBack="true" OnSelectedIndexChanged="failgradechange"></asp:DropDownList>
             <asp:TextBox ID="txtfailgrade" runat="server" />
             <asp:Button ID="btnfailsave" runat="server" Text="btnfailsave" OnClick="btnfailsave_Click1" />
             <asp:DropDownList ID="ddlCOmpCOurse" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCOmpCOurse_IndexChange"></asp:DropDownList>
