@@ -159,6 +159,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             educationLevel();
             loadAppLedger();
             bind_mess();
+            loadleave();
             bind_store();
             bindalternatesubject();
             BindTc_grid();
@@ -336,6 +337,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 ddlmainpurpose.Items.Add("University Result");
                 ddlmainpurpose.Items.Add("Attendance Cummulative");
                 bindtemple();
+                // Opening the section starts a new template, even after one was saved.
+                panelsms.Visible = true;
 
             }
             if (TabContainer1.SelectedIndex == 8)

@@ -159,6 +159,8 @@ public partial class SecuritySettings : System.Web.UI.Page
             if (attpering.Trim() != "")
             {
                 cbl_attn_hour.Items.Clear();
+                // The attendance SMS hour picker lists the same hours.
+                Chkselecthours.Items.Clear();
 
                 ArrayList attperiod = new ArrayList();
                 for (int dd = 1; dd <= Convert.ToInt32(attpering); dd++)
@@ -168,6 +170,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 for (int stf = 0; stf < attperiod.Count; stf++)
                 {
                     cbl_attn_hour.Items.Add(attperiod[stf].ToString());
+                    Chkselecthours.Items.Add(attperiod[stf].ToString());
                 }
             }
         }

@@ -31,6 +31,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             BindReqType();
             loadPaymode();
             loadFinanceTypeCoe();
+            bindmonth();
             ddlcollege_SelectedIndexChanged(sender, e);
             btnWebRights_0_Click(sender, e);
         }

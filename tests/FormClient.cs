@@ -193,7 +193,8 @@ public class FormPage
 
     public bool Enabled(string id)
     {
-        return Html.GetElementbyId(id).Attributes["disabled"] == null;
+        var node = Html.GetElementbyId(id);
+        return node.Attributes["disabled"] == null && !node.GetAttributeValue("class", "").Contains("aspNetDisabled");
     }
 
     /// <summary>A drop-down's selected option text (the first option when none is marked).</summary>

@@ -28,6 +28,13 @@ namespace FarPoint.Web.Spread
         public CommandBarInfo CommandBar { get; } = new CommandBarInfo();
         public object DataSource { get; set; }
 
+        /// <summary>The sheet's column count as the page markup gives it.</summary>
+        public int ColumnCount
+        {
+            get { return sheets[0].ColumnCount; }
+            set { sheets[0].ColumnCount = value; }
+        }
+
         public override void DataBind()
         {
             base.DataBind();

@@ -376,7 +376,7 @@
             <asp:TextBox ID="txtsms" runat="server" />
             <asp:TextBox ID="txt_smsday" runat="server" />
             <asp:TextBox ID="txtselect" runat="server" />
-            <asp:CheckBoxList ID="Chkselecthours" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Chkselecthours_SelectedIndexChanged"><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">2</asp:ListItem><asp:ListItem Value="3">3</asp:ListItem><asp:ListItem Value="4">4</asp:ListItem><asp:ListItem Value="5">5</asp:ListItem><asp:ListItem Value="6">6</asp:ListItem><asp:ListItem Value="7">7</asp:ListItem><asp:ListItem Value="8">8</asp:ListItem><asp:ListItem Value="9">9</asp:ListItem><asp:ListItem Value="10">10</asp:ListItem></asp:CheckBoxList>
+            <asp:CheckBoxList ID="Chkselecthours" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Chkselecthours_SelectedIndexChanged"></asp:CheckBoxList>
             <asp:TextBox ID="txt_staffleavetype" runat="server" />
             <asp:Panel ID="panelstaffleavetype" runat="server">
                 <asp:CheckBox ID="cbstaffleavetype" runat="server" Text="cbstaffleavetype" AutoPostBack="true" OnCheckedChanged="cbstaffleavetype_CheckedChanged" />
@@ -398,7 +398,7 @@
         </div>
         <div id="div8SMS" runat="server">
             <asp:DropDownList ID="ddlmainpurpose" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlmainpurpose_SelectedIndexChanged"></asp:DropDownList>
-            <FarPoint:FpSpread ID="FpSpreadsms" runat="server" />
+            <FarPoint:FpSpread ID="FpSpreadsms" runat="server" ColumnCount="4" />
             <asp:Button ID="Delete_Templete" runat="server" Text="Delete_Templete" OnClick="Delete_Templete_Click" />
             <div id="panelsms" runat="server">
                 <asp:DropDownList ID="purposeddl" runat="server" AutoPostBack="true" OnSelectedIndexChanged="purpose_IndexChanged"><asp:ListItem Value="---Select---">---Select---</asp:ListItem><asp:ListItem Value="Attendance">Attendance</asp:ListItem><asp:ListItem Value="CAM">CAM</asp:ListItem><asp:ListItem Value="Finance">Finance</asp:ListItem><asp:ListItem Value="University Result">University Result</asp:ListItem><asp:ListItem Value="Attendance Cummulative">Attendance Cummulative</asp:ListItem></asp:DropDownList>
@@ -412,12 +412,12 @@
                 <asp:Button ID="btnexittemplete" runat="server" Text="btnexittemplete" OnClick="btnexittemplete_Click" />
             </div>
         </div>
+        <div id="panel_show" runat="server" Visible="false">
+            <asp:TextBox ID="txt_temple_value" runat="server" />
+            <asp:Button ID="btnsavetemple" runat="server" Text="btnsavetemple" OnClick="btnsavetemple_Click" />
+            <asp:Button ID="btncanceltemple" runat="server" Text="btncanceltemple" OnClick="btncanceltemple_Click" />
+        </div>
         <div id="div9Admission" runat="server">
-            <div id="panel_show" runat="server" Visible="false">
-                <asp:TextBox ID="txt_temple_value" runat="server" />
-                <asp:Button ID="btnsavetemple" runat="server" Text="btnsavetemple" OnClick="btnsavetemple_Click" />
-                <asp:Button ID="btncanceltemple" runat="server" Text="btncanceltemple" OnClick="btncanceltemple_Click" />
-            </div>
             <asp:DropDownList ID="ddltypecollege" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddltype_college_Changed"></asp:DropDownList>
             <asp:DropDownList ID="ddleduction_level" runat="server"></asp:DropDownList>
             <asp:TextBox ID="fromdate" runat="server" />
