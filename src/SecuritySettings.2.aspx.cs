@@ -158,6 +158,10 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             loadstream();
             educationLevel();
             loadAppLedger();
+            bindMulTerm(Convert.ToString(Session["usercode"]));
+            getSALTandKEY();
+            getAdmGenOnRcpt();
+            bindsubject();
             bind_mess();
             loadleave();
             bind_store();

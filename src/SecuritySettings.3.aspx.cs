@@ -574,6 +574,9 @@ public partial class SecuritySettings : System.Web.UI.Page
             loadUserRightsOtCol();
             loadTcCollege();
             ddlTcCollege_OnIndexChange(sender, e);
+            getAdmGenOnRcpt();
+            ddl_genderEducation_selectedindexchange(sender, e);
+            bindsubjectrights();
             bindAttendanceHourSetting();
         }
         catch (Exception ex)

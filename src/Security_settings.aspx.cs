@@ -231,6 +231,19 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
         }
     }
+    /// <summary>
+    /// The page's Save saves what no other button does: the subject priority of each selected
+    /// user and the website payment settings.
+    /// </summary>
+    protected void btnsave_Click(object sender, EventArgs e)
+    {
+        for (int i = 0; i < ddluser.Items.Count; i++)
+        {
+            if (ddluser.Items[i].Selected)
+                subjectSave(ddluser.Items[i].Value);
+        }
+        saveWebsitePayment();
+    }
     protected void rbVocation_Click(object sender, EventArgs e)
     {
         bindsubjectrights();

@@ -7,6 +7,7 @@
 </head>
 <body>
     <form id="form1" runat="server">
+        <asp:ScriptManager ID="ScriptManager1" runat="server" />
         <div class="header">
             <asp:RadioButton ID="rdb_ind" runat="server" GroupName="usermode" Text="Individual" Checked="true" AutoPostBack="true" OnCheckedChanged="rdb_ind_CheckedChanged" />
             <asp:RadioButton ID="rdb_grp" runat="server" GroupName="usermode" Text="Group" AutoPostBack="true" OnCheckedChanged="rdb_grp_CheckedChanged" />
@@ -27,7 +28,7 @@
             <asp:Button ID="btnUserDegRights_10" runat="server" Text="User Degree Rights" OnClick="btnUserDegRights_10_Click" />
             <asp:Button ID="btnWebsitePayment_11" runat="server" Text="Website Payment" OnClick="btnWebsitePayment_11_Click" />
             <asp:Button ID="btninvigilation_12" runat="server" Text="Invigilation" OnClick="btninvigilation_12_Click" />
-            <asp:Button ID="btnsave" runat="server" Text="btnsave" />
+            <asp:Button ID="btnsave" runat="server" Text="btnsave" OnClick="btnsave_Click" />
             <asp:Button ID="btnsave_coe" runat="server" Text="btnsave_coe" />
             <asp:DropDownList ID="TabContainer1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="TabContainer1_ActiveTabChanged"><asp:ListItem Value="0">Web Form Rights</asp:ListItem><asp:ListItem Value="1">Settings</asp:ListItem><asp:ListItem Value="2">Fine Amount</asp:ListItem><asp:ListItem Value="3">Finance Print Settings</asp:ListItem><asp:ListItem Value="4">COE</asp:ListItem><asp:ListItem Value="5">Attendance</asp:ListItem><asp:ListItem Value="6">Transport Reminder</asp:ListItem><asp:ListItem Value="7">SMS Template</asp:ListItem><asp:ListItem Value="8">Admission Process</asp:ListItem><asp:ListItem Value="9">HR Settings</asp:ListItem><asp:ListItem Value="10">User Degree Rights</asp:ListItem><asp:ListItem Value="11">Website Payment</asp:ListItem><asp:ListItem Value="12">Invigilation</asp:ListItem></asp:DropDownList>
         </div>
