@@ -32,7 +32,7 @@ create table HrPayMonths (PayYear int, College_Code int)
 create table leave_category (shortname varchar(20), college_code int)
 create table HM_MessMaster (MessMasterPK int, MessName varchar(100), MessAcr varchar(20))
 create table IM_StoreMaster (StorePK int, StoreName varchar(100))
-create table HR_ITCalculationSettings (ITCalculationPK int identity(1,1), FromRange float, ToRange float, Mode int, Amount varchar(20), sex varchar(10), collegeCode int)
+create table HR_ITCalculationSettings (ITCalculationPK int identity(1,1), FromRange float, ToRange float, Mode bit, Amount varchar(20), sex varchar(10), collegeCode int)
 
 -- Finance
 create table FM_FinYearMaster (FinYearPK int, FinYearName varchar(50), FinYearStart datetime, FinYearEnd datetime, CollegeCode int)

@@ -855,7 +855,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 txtuptosec.Text = Convert.ToString(retvalgrdamntorper);
                 retvalgenger = ((Label)grditset.Rows[rowid].FindControl("lbl_gender")).Text;
                 ddlgender.SelectedIndex = ddlgender.Items.IndexOf(ddlgender.Items.FindByText(retvalgenger));
-                retvalgrditCal = ((Label)grditset.Rows[rowid].FindControl("itCalculationPK")).Text;
+                retvalgrditCal = ((Label)grditset.Rows[rowid].FindControl("lbl_itCalPk")).Text;
                 // Filling the key box switches the next add click into the update branch of
                 // btnadditset_click.
                 txtItCalPk.Text = retvalgrditCal;

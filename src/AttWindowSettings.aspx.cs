@@ -383,6 +383,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         // The HR tab also rebinds its grid and clears the four amount and key boxes each time it
         // is opened.
         GridBind();
+        CheckDate();
+        PFNo();
         txtfrmsecamnt.Text = "";
         txttosecamnt.Text = "";
         txtuptosec.Text = "";

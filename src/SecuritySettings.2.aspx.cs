@@ -160,11 +160,13 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             loadAppLedger();
             bindMulTerm(Convert.ToString(Session["usercode"]));
             getSALTandKEY();
+            getWebsitePayment();
             getAdmGenOnRcpt();
             bindsubject();
             bind_mess();
             loadleave();
             bind_store();
+            popstype();
             bindalternatesubject();
             BindTc_grid();
             //For Include Department in HR Settings

@@ -70,9 +70,10 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                             drow = dtvalue.NewRow();
                             // Serial numbers are renumbered from 1. The other columns are copied
                             // by position starting at index 1, so dtitset must keep from amount,
-                            // to amount, mode and amount/percent in that order.
+                            // to amount, mode and amount/percent in that order; its gender and
+                            // key columns are not needed here.
                             drow[0] = Convert.ToString(i + 1);
-                            for (int j = 1; j < dttemp.Columns.Count; j++)
+                            for (int j = 1; j < dtvalue.Columns.Count; j++)
                             {
                                 drow[j] = Convert.ToString(dttemp.Rows[i][j]);
                             }
@@ -165,7 +166,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                             {
                                 drow = dtvalue.NewRow();
                                 drow[0] = Convert.ToString(i + 1);
-                                for (int j = 1; j < dttemp.Columns.Count; j++)
+                                for (int j = 1; j < dtvalue.Columns.Count; j++)
                                 {
                                     drow[j] = Convert.ToString(dttemp.Rows[i][j]);
                                 }

@@ -32,6 +32,8 @@ public partial class SecuritySettings : System.Web.UI.Page
             loadPaymode();
             loadFinanceTypeCoe();
             bindmonth();
+            bindyearproftax();
+            bindmonthproftax();
             ddlcollege_SelectedIndexChanged(sender, e);
             btnWebRights_0_Click(sender, e);
         }

@@ -152,6 +152,12 @@ public class FormPage
         return Post(control == null ? id : control.GetAttributeValue("name", id), null);
     }
 
+    /// <summary>Posts the form as a control's client script does, with its event argument (e.g. a grid row click).</summary>
+    public FormPage PostBack(string target, string argument)
+    {
+        return Post(target, null, "", argument);
+    }
+
     /// <summary>Posts the form with the button's click.</summary>
     public FormPage Click(string id)
     {
@@ -162,12 +168,12 @@ public class FormPage
         return Post(null, name, button.GetAttributeValue("value", ""));
     }
 
-    private FormPage Post(string eventTarget, string button, string buttonValue = "")
+    private FormPage Post(string eventTarget, string button, string buttonValue = "", string eventArgument = "")
     {
         var values = fields.SelectMany(f => f.Value.Select(v => new KeyValuePair<string, string>(f.Key, v))).ToList();
         values.RemoveAll(v => v.Key == "__EVENTTARGET" || v.Key == "__EVENTARGUMENT");
         values.Add(new KeyValuePair<string, string>("__EVENTTARGET", eventTarget ?? ""));
-        values.Add(new KeyValuePair<string, string>("__EVENTARGUMENT", ""));
+        values.Add(new KeyValuePair<string, string>("__EVENTARGUMENT", eventArgument));
         if (button != null) values.Add(new KeyValuePair<string, string>(button, buttonValue));
         return new FormPage(client, client.PostAsync(address, new FormUrlEncodedContent(values)).Result);
     }
