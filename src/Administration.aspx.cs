@@ -129,6 +129,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         try
         {
             string college = ddlcollege.SelectedValue;
+            certificateformat_grid.DataSource = null;
+            certificateformat_grid.DataBind();
             // This local DataSet hides the page-level ds, so this method leaves that field
             // unchanged.
             DataSet ds = d2.select_method_wo_parameter("select distinct Certificate_ID,CertificateName,CertifcateFormat from CertificateNameDetail where Collegecode='" + SqlText(Convert.ToString(ddlcollege.SelectedItem.Value)) + "'", "TEXT");
@@ -403,6 +405,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         {
             ds.Dispose();
             ds.Reset();
+            ddlfrmyear.Items.Clear();
             ddltoyear.Items.Clear();
             ds = d2.select_method_wo_parameter("select distinct PayYear from HrPayMonths where College_Code='" + SqlText(ddlcollege.SelectedValue) + "' order by PayYear", "Text");
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)

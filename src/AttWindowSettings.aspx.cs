@@ -32,7 +32,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             // ledgers with LedgerMode 0 are loaded.
             string ledger = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + SqlText(ddlcollege.SelectedValue) + "' and L.HeaderFK in (" + SqlList(Convert.ToString(ddleappheader.SelectedItem.Value)) + ")";
             DataSet lstbndng = dasri.select_method_wo_parameter(ledger, "text");
-            // On an empty result the list is not cleared, so the previous ledgers stay bound.
+            ddleappledger.Items.Clear();
             if (lstbndng.Tables.Count > 0 && lstbndng.Tables[0].Rows.Count > 0)
             {
                 ddleappledger.DataSource = lstbndng;

@@ -315,6 +315,10 @@ public partial class SecuritySettings : System.Web.UI.Page
             // Only group mode builds a user list, and individual mode leaves the list as it was.
             if (rdb_grp.Checked == true)
             {
+                cblcamuserlock.Items.Clear();
+                cbcamlockuser.Checked = false;
+                Cbcamcalculationlock.Checked = false;
+                txt_camlockusername.Text = "---Select---";
                 string group_code = string.Empty;
                 for (int i = 0; i < ddluser.Items.Count; i++)
                 {
@@ -339,8 +343,6 @@ public partial class SecuritySettings : System.Web.UI.Page
                         }
                     }
                 }
-                // With no user picked in ddluser, the query is skipped and the list keeps its old
-                // items.
                 if (group_code.Trim() != "")
                 {
                     string user_list = "";
@@ -348,8 +350,6 @@ public partial class SecuritySettings : System.Web.UI.Page
 
                     dsbindv.Clear();
                     dsbindv = dasri.select_method_wo_parameter(user_list, "Text");
-                    // When the query returns no rows, the list is not rebound and keeps whatever
-                    // items it held before.
                     if (dsbindv.Tables[0].Rows.Count > 0)
                     {
                         cblcamuserlock.DataSource = dsbindv;
@@ -370,8 +370,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                             if (value.Trim() == "1")
                             {
                                 cblcamuserlock.Items[usi].Selected = true;
-                                // One locked user is enough to tick the calculation-lock box. This
-                                // loop never unticks it.
+                                // One locked user is enough to tick the calculation-lock box.
                                 Cbcamcalculationlock.Checked = true;
                                 count++;
                             }

@@ -320,8 +320,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 ddlreadmfinehed.DataTextField = "HeaderName";
                 ddlreadmfinehed.DataValueField = "HeaderPK";
                 ddlreadmfinehed.DataBind();
-                loadFineLedgerreamd();
             }
+            loadFineLedgerreamd();
         }
         catch
         {
@@ -388,6 +388,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             ddledlevel.Items.Clear();
+            ddl_genderset.Items.Clear();
             string stream = string.Empty;
             if (ddlstream.Items.Count > 0)
             {

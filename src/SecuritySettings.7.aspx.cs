@@ -869,8 +869,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 cblreadmdegree.DataTextField = "course_name";
                 cblreadmdegree.DataValueField = "course_id";
                 cblreadmdegree.DataBind();
-                binddeptRe();
             }
+            binddeptRe();
         }
         catch
         {

@@ -652,6 +652,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             string collegecode = (ddlcollege.Items.Count > 0) ? ddlcollege.SelectedValue : "13";
+            ddl_FinanceHeaderCOE.Items.Clear();
 
             DataSet ds = d2.select_method_wo_parameter("select HeaderPK,HeaderName from FM_HeaderMaster where CollegeCode ='" + collegecode + "'", "TEXT");
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -660,8 +661,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 ddl_FinanceHeaderCOE.DataTextField = "HeaderName";
                 ddl_FinanceHeaderCOE.DataValueField = "HeaderPK";
                 ddl_FinanceHeaderCOE.DataBind();
-                loadOnlineLedgersCOE();
             }
+            loadOnlineLedgersCOE();
         }
         catch
         {

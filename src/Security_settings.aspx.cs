@@ -864,9 +864,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 ddlMainJrHed.DataTextField = "HeaderName";
                 ddlMainJrHed.DataValueField = "HeaderPK";
                 ddlMainJrHed.DataBind();
-
-                loadMainJrLed();
             }
+            loadMainJrLed();
         }
         catch
         { }

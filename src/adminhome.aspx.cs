@@ -769,8 +769,7 @@ public partial class SecuritySettings : System.Web.UI.Page
     }
 
     /// <summary>
-    /// Leave types are bound by short name, used for both text and value. If the college has none,
-    /// the list keeps its earlier items.
+    /// Leave types are bound by short name, used for both text and value.
     /// </summary>
     public void loadleave()
     {
@@ -778,6 +777,9 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             DataSet dsl = new DataSet();
             string qryg = string.Empty;
+            cblstaffleavetype.Items.Clear();
+            cbstaffleavetype.Checked = false;
+            txt_staffleavetype.Text = "---Select---";
             qryg = "select shortname  from leave_category where college_code='" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "'";
             dsl.Clear();
             dsl = dasri.select_method_wo_parameter(qryg, "Text");
@@ -1044,6 +1046,9 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             ds11.Clear();
+            ddltypecollege.Items.Clear();
+            ddlapplicationcode_colltype.Items.Clear();
+            ddlapplicatonno_colltype.Items.Clear();
             string query = "select distinct type  from course where college_code ='" + ddlcollege.SelectedItem.Value.Replace("'", "''") + "'";
             ds11 = dasri.select_method_wo_parameter(query, "Text");
             if (ds11.Tables[0].Rows.Count > 0)
@@ -1079,13 +1084,16 @@ public partial class SecuritySettings : System.Web.UI.Page
     /// <summary>
     /// Loads the distinct education levels for a course type in descending order into the list
     /// named by value ("apply", "code" or "application"). Any other value binds nothing. With no
-    /// rows, the target list keeps its earlier items.
+    /// rows, the target list is left empty.
     /// </summary>
     public void eduleve(string type, string value)
     {
         try
         {
             ds11.Clear();
+            if (value == "apply") ddleduction_level.Items.Clear();
+            if (value == "code") ddlapplicationcode_edulevel.Items.Clear();
+            if (value == "application") ddlapplicatonno_edulevel.Items.Clear();
             string query = string.Empty;
             query = " select distinct Edu_Level  from course where type='" + type.Replace("'", "''") + "' and college_code='" + ddlcollege.SelectedItem.Value.Replace("'", "''") + "' order by Edu_Level desc";
             ds11 = dasri.select_method_wo_parameter(query, "Text");

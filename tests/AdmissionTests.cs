@@ -22,6 +22,10 @@ public class AdmissionTests : PageTest
         Assert.Equal("UG", Scalar("select Edu_level from setting_application where setting_type='Code Settings'"));
         page = page.Select("ddlapplicatonno_colltype", "Day").Change("ddlapplicatonno_colltype").Set("fromdateapplication", "01/08/2026").Set("todateapplication", "02/08/2026").Click("btnapplnosave");
         Assert.Equal("08/02/2026", Scalar("select todate from setting_application where setting_type='Applno Settings'"));
+        page = page.Select("ddlcollege", "Second College").Change("ddlcollege");
+        Assert.Equal(new[] { "---Select---" }, page.Options("ddltypecollege"));
+        page.Click("btntypesave");
+        Assert.Null(Scalar("select type_College from setting_application where college_Code=14"));
     }
 
     [Fact]
@@ -84,6 +88,8 @@ public class AdmissionTests : PageTest
         Assert.Equal("0,1", Scalar("select MasterValue from co_mastervalues where MasterCriteriaValue1='Online_Application_Gender_Settings' and MasterCriteria='PG' and MasterCriteria1='1' and CollegeCode=13"));
         page = SignIn().Click("btnAdmissionProc_8").Select("ddl_genderset", "PG").Change("ddl_genderset").Tick("ddluser", "admin").Change("ddluser");
         Assert.Equal(new[] { "Male", "Female" }, page.TickedTexts("rdb_genderset"));
+        page.Select("ddlcollege", "Second College").Change("ddlcollege").Tick("ddluser", "teller").Change("ddluser").Click("btn_GendersetSave");
+        Assert.Null(Scalar("select MasterValue from co_mastervalues where CollegeCode=14"));
     }
 
     [Fact]

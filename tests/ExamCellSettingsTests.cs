@@ -93,6 +93,8 @@ public class ExamCellSettingsTests : PageTest
         Assert.Equal("2", Scalar("select count(*) from COEFinanceSetting"));
         page = page.Tick("cbl_FianceTypeCOE").Click("Button2");
         Assert.Equal("Not Saved", page.Alert);
+        page.Select("ddlcollege", "Second College").Change("ddlcollege").Tick("cbl_FianceTypeCOE", "Valuation").Click("Button2");
+        Assert.Equal("0", Scalar("select count(*) from COEFinanceSetting where CollegeCode=14 and HeaderId=1"));
     }
 
     [Fact]

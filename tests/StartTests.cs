@@ -30,6 +30,28 @@ public class StartTests : PageTest
     }
 
     [Fact]
+    public void H1_ACollegeWithNoRowsKeepsNoneOfThePreviousCollegesItems()
+    {
+        Sql("insert into leave_category values('CL',13); insert into CertificateNameDetail values(1,'Transfer','',13); insert into HrPayMonths values(2025,13)");
+        Sql("insert into FM_HeaderMaster values(1,'Exam',13); insert into FM_LedgerMaster values(10,'Exam Fee',1,0,13)");
+        Sql("insert into Course values(1,'B.Sc','UG',1,'Day',13); insert into Department values(1,'Physics',13); insert into Degree values(21,1,1,13)");
+        Sql("insert into Registration values(21,2024,1,13,0,0,''); insert into DeptPrivilages values(1,'',21)");
+        var page = SignIn().Select("ddlcollege", "Second College").Change("ddlcollege");
+        page = page.Click("btnFineAmt_2");
+        Assert.False(page.Shown("certificateformat_grid"));
+        page = page.Click("btnFinancePrint_3");
+        Assert.Empty(page.Options("ddlreadmfineled").Concat(page.Options("ddlMainJrLed")));
+        Assert.False(page.Shown("cblreadmdept"));
+        page = page.Click("btnCOE_4");
+        Assert.Empty(page.Options("ddl_FinanceHeaderCOE").Concat(page.Options("ddl_FinanceLedgerCOE")));
+        Assert.False(page.Click("btnAttendance_5").Shown("cblstaffleavetype"));
+        page = page.Click("btnAdmissionProc_8");
+        Assert.Equal(new[] { "---Select---" }, page.Options("ddltypecollege"));
+        Assert.Empty(page.Options("ddl_genderset"));
+        Assert.Empty(page.Click("btnHRSettings_9").Options("ddlfrmyear"));
+    }
+
+    [Fact]
     public void H2_PickingUsersCountsThemInTheCaption()
     {
         var page = SignIn().Check("chk_alluser").Change("chk_alluser");
