@@ -125,6 +125,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 #endregion
             }
             #endregion
+            ddlexamapptype_SelectedIndexChanged(sender, e);
             loadfinyear();
             load_feetype();
             loadheader();
@@ -178,8 +179,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             BindCOmpType();
             ddlCOmpCOurse_IndexChange(sender, e);
             bindModerEduLevel();
-            bindModerBatch();
-            bindModerSem();
+            ddlModerApplicableEduLevel_IndexChange(sender, e);
             loadMainJrHed();
             BindClassifyBatchYear();
             drp_edulevel_SelectedIndexChanged(sender, e);
@@ -209,6 +209,10 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             loadOnlineLedgers();
 
             bindAttendanceHourSetting();
+            bindtemple();
+            GridBind();
+            CheckDate();
+            PFNo();
         }
         catch
         {

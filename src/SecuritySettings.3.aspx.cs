@@ -571,7 +571,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 txtuser.Text = "User(" + seatcout + ")";
             }
             bindstaffcode();
-            loadUserRightsOtCol();
+            ddl_otCol_CheckedChanged(sender, e);
             loadTcCollege();
             ddlTcCollege_OnIndexChange(sender, e);
             getAdmGenOnRcpt();

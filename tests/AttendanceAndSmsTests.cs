@@ -102,6 +102,7 @@ public class AttendanceAndSmsTests : PageTest
         Assert.Equal("Deleted successfully", page.Alert);
         Assert.Equal("Fee due,Other", Scalar("select group_concat(Template) from sms_template"));
         Assert.Equal(new[] { "1", "Finance", "Fee due" }, Cells(page, 0));
+        Assert.Equal(new[] { "1", "Finance", "Other" }, Cells(page.Select("ddlcollege", "Second College").Change("ddlcollege"), 0));
     }
 
     /// <summary>A template grid row's serial number, purpose and text.</summary>

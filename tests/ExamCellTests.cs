@@ -77,12 +77,14 @@ public class ExamCellTests : PageTest
         var page = SignIn().Click("btnCOE_4");
         Assert.Equal(new[] { "UG", "PG" }, page.Options("ddlModerApplicableEduLevel"));
         Assert.Equal("5", page.Text("txtModerMaxMark"));
+        Assert.True(page.Checked("chkModerApplicable"));
         Assert.Equal(new[] { "2024" }, page.Options("ddlModerApplicableBatch"));
         Assert.Equal("3", page.Selected("ddlModerApplicableSem"));
         page = page.Select("ddlModerApplicableEduLevel", "PG").Change("ddlModerApplicableEduLevel");
         Assert.True(page.Checked("chkModerApplicable"));
         Assert.Equal(new[] { "2025" }, page.Options("ddlModerApplicableBatch"));
         Assert.Equal("7", page.Text("txtModerMaxMark"));
+        Assert.False(page.Select("ddlcollege", "Second College").Change("ddlcollege").Checked("chkModerApplicable"));
     }
 
     [Fact]
@@ -90,8 +92,10 @@ public class ExamCellTests : PageTest
     {
         Sql("insert into FM_HeaderMaster values(1,'Tuition',13); insert into FM_HeaderMaster values(2,'Exam',13)");
         Sql("insert into FM_LedgerMaster values(10,'Term Fee',1,0,13); insert into FM_LedgerMaster values(20,'Exam Fee',2,0,13); insert into FM_LedgerMaster values(21,'Reval Fee',2,0,13)");
-        Sql("insert into Master_Settings(settings,value) values('Semester Mark Sheet','2;21;150')");
-        var page = SignIn().Click("btnCOE_4").Select("ddlexamapptype", "Semester Mark Sheet").Change("ddlexamapptype");
+        Sql("insert into Master_Settings(settings,value) values('Semester Mark Sheet','2;21;150'); insert into Master_Settings(settings,value) values('Application Form','2;20;90')");
+        var page = SignIn().Click("btnCOE_4");
+        Assert.Equal(new[] { "Exam Fee", "90" }, new[] { page.Selected("ddleappledger"), page.Text("txtappfee") });
+        page = page.Select("ddlexamapptype", "Semester Mark Sheet").Change("ddlexamapptype");
         Assert.Equal("Exam", page.Selected("ddleappheader"));
         Assert.Equal("Reval Fee", page.Selected("ddleappledger"));
         Assert.Equal("150", page.Text("txtappfee"));

@@ -25,7 +25,7 @@ public class HrAndWebPaymentTests : PageTest
         page = page.Select("ddlfrmmon", "APR").Select("ddlfrmyear", "2025").Select("ddltomon", "MAR").Select("ddltoyear", "2026").Click("btnAccessYear");
         Assert.Equal("Saved Successfully!", page.Alert);
         Assert.Equal("4,2025-3,2026", Scalar("select LinkValue from New_InsSettings where LinkName='IT Calculation Settings' and college_code=13"));
-        page = SignIn().Click("btnHRSettings_9");
+        page = SignIn().Click("btnHRSettings_9").Select("ddlcollege", "Second College").Change("ddlcollege").Select("ddlcollege", "Main College").Change("ddlcollege");
         Assert.Equal(new[] { "APR", "2025", "MAR", "2026" }, new[] { page.Selected("ddlfrmmon"), page.Selected("ddlfrmyear"), page.Selected("ddltomon"), page.Selected("ddltoyear") });
     }
 
@@ -37,6 +37,7 @@ public class HrAndWebPaymentTests : PageTest
         var page = SignIn().Click("btnHRSettings_9");
         Assert.Equal("ABCDE1234F", page.Text("txtPanNo"));
         Assert.Equal("CHEN01234A", page.Text("txtTanNo"));
+        Assert.Equal("", page.Select("ddlcollege", "Second College").Change("ddlcollege").Text("txtTanNo"));
     }
 
     [Fact]
@@ -76,6 +77,7 @@ public class HrAndWebPaymentTests : PageTest
         page = page.Click(RowButton(page, 1, "DELETE"));
         Assert.Equal("0", Scalar("select count(*) from HR_ITCalculationSettings where FromRange=250001"));
         Assert.Equal("500001", Slab(page, 1)[0]);
+        Assert.False(page.Select("ddlcollege", "Second College").Change("ddlcollege").Shown("grditset"));
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 /// <summary>Section 4, finance: other-college rights and TC rights, jobs P7-P10.</summary>
@@ -54,6 +55,9 @@ public class OtherCollegeTests : PageTest
         Assert.Equal("Bus", page.Selected("ddlreadmhdsnd"));
         Assert.Equal("Route", page.Selected("ddlreadmldsnd"));
         Assert.Equal(new[] { "Commerce" }, page.TickedTexts("cblORdept"));
+        page = page.Tick("ddluser", "clerk").Change("ddluser");
+        Assert.Empty(page.TickedTexts("chkl_finOt").Concat(page.TickedTexts("chkl_headOt")));
+        Assert.False(page.Shown("chkl_ledgOt"));
     }
 
     [Fact]
