@@ -483,6 +483,13 @@ public partial class SecuritySettings : System.Web.UI.Page
                 cblmulterm.DataValueField = "TextCode";
                 cblmulterm.DataBind();
             }
+            // The categories stored for the college by btnsave_mulsem_Click are ticked again.
+            System.Collections.Hashtable mulTerm = new System.Collections.Hashtable();
+            mulTerm["college"] = ddlcollege.SelectedValue;
+            DataSet stored = d2.select_method("select LinkValue from New_InsSettings where LinkName='MultipleTermFeeCategory' and college_code=@college", mulTerm, "Text");
+            string storedTerms = stored.Tables[0].Rows.Count > 0 ? "," + Convert.ToString(stored.Tables[0].Rows[0][0]) + "," : "";
+            foreach (ListItem term in cblmulterm.Items)
+                term.Selected = storedTerms.Contains("," + term.Value + ",");
         }
         catch
         {
@@ -513,12 +520,18 @@ public partial class SecuritySettings : System.Web.UI.Page
                 }
                 if (!string.IsNullOrEmpty(mulTermVal))
                 {
-
+                    // One row per college holds the ticked category codes, e.g. "1,3".
+                    System.Collections.Hashtable mulTerm = new System.Collections.Hashtable();
+                    mulTerm["college"] = ddlcollege.SelectedValue;
+                    mulTerm["value"] = mulTermVal;
+                    d2.insert_method("if exists (select LinkName from New_InsSettings where LinkName='MultipleTermFeeCategory' and college_code=@college) update New_InsSettings set LinkValue=@value where LinkName='MultipleTermFeeCategory' and college_code=@college else insert into New_InsSettings(LinkName,LinkValue,college_code) values ('MultipleTermFeeCategory',@value,@college)", mulTerm, "Text");
+                    ScriptManager.RegisterClientScriptBlock(this, this.GetType(), "clientScript", "alert('Saved successfully')", true);
                 }
             }
         }
         catch
         {
+            ScriptManager.RegisterClientScriptBlock(this, this.GetType(), "clientScript", "alert('Not Saved')", true);
         }
     }
 

@@ -67,11 +67,13 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                         DataRow drow;
                         for (int i = 0; i < dttemp.Rows.Count; i++)
                         {
+                            // Ranges are compared within the chosen gender, as btnadditset does.
+                            if (Convert.ToString(dttemp.Rows[i]["gender"]).Trim() != Convert.ToString(ddlgender.SelectedItem.Text).Trim()) continue;
                             drow = dtvalue.NewRow();
                             // Serial numbers are renumbered from 1. The other columns are copied
                             // by position starting at index 1, so dtitset must keep from amount,
-                            // to amount, mode and amount/percent in that order; its gender and
-                            // key columns are not needed here.
+                            // to amount, mode and amount/percent in that order; its key column is
+                            // not needed here.
                             drow[0] = Convert.ToString(i + 1);
                             for (int j = 1; j < dtvalue.Columns.Count; j++)
                             {
@@ -164,6 +166,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                         {
                             for (int i = 0; i < dttemp.Rows.Count; i++)
                             {
+                                if (Convert.ToString(dttemp.Rows[i]["gender"]).Trim() != Convert.ToString(ddlgender.SelectedItem.Text).Trim()) continue;
                                 drow = dtvalue.NewRow();
                                 drow[0] = Convert.ToString(i + 1);
                                 for (int j = 1; j < dtvalue.Columns.Count; j++)
@@ -638,7 +641,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 if (ddl_genderset.Items.Count > 0)
                 {
                     string selqry = " select mastervalue from co_mastervalues where MasterCriteriaValue1='Online_Application_Gender_Settings' and MasterCriteria='" + EscapeSqlValue(Convert.ToString(ddl_genderset.SelectedItem.Value)) + "' and mastercriteria1='" + selected_usercode + "' and collegecode='" + EscapeSqlValue(ddlcollege.SelectedItem.Value) + "'";
-                    gethrsetval = Convert.ToString(d2.GetFunction(selqry));
+                    gethrsetval = Convert.ToString(d2.GetFunctionv(selqry));
                     // The selection is cleared first so that ticks from the previously shown user
                     // or criteria do not carry over.
                     rdb_genderset.ClearSelection();

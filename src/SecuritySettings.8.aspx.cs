@@ -676,11 +676,12 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             ddl_FinanceLedgerCOE.Items.Clear();
             string collegecode = (ddlcollege.Items.Count > 0) ? ddlcollege.SelectedValue : "13";
-            // Only the chosen header's ledgers are listed.
             StringBuilder strHeaderPK = new StringBuilder();
-            if (ddl_FinanceHeaderCOE.Items.Count > 0)
+            for (int h = 0; h < ddl_FinanceHeaderCOE.Items.Count; h++)
             {
-                strHeaderPK.Append(ddl_FinanceHeaderCOE.SelectedValue + ",");
+
+                strHeaderPK.Append(ddl_FinanceHeaderCOE.Items[h].Value + ",");
+
             }
             if (strHeaderPK.Length > 1)
             {

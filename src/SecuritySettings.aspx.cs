@@ -263,13 +263,9 @@ public partial class SecuritySettings : System.Web.UI.Page
             if (DropDownList1.Items.Count > 0)
             {
                 // The lookup key is "MaxExternalMark " followed by the selected item's text, so an
-                // item "B.Sc" reads the row "MaxExternalMark B.Sc". A blank result leaves TextBox1
-                // showing its previous value.
+                // item "B.Sc" reads the row "MaxExternalMark B.Sc". A blank result empties TextBox1.
                 string gettxt = dasri.GetFunctionv("select value from COE_Master_Settings where settings = 'MaxExternalMark " + EscapeSql(DropDownList1.SelectedItem.Text) + "'");
-                if (gettxt.Trim() != "")
-                {
-                    TextBox1.Text = gettxt;
-                }
+                TextBox1.Text = gettxt;
             }
         }
         catch (Exception ex)

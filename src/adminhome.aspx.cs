@@ -503,8 +503,8 @@ public partial class SecuritySettings : System.Web.UI.Page
     }
 
     /// <summary>
-    /// Shows only the templates of the chosen purpose. University Result and any other selection
-    /// fall through to bindtemple, which lists all purposes.
+    /// Shows only the templates of the chosen purpose. Any other selection falls through to
+    /// bindtemple, which lists all purposes.
     /// </summary>
     protected void ddlmainpurpose_SelectedIndexChanged(object sender, EventArgs e)
     {
@@ -527,6 +527,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                 query = "2";
                 bindtemp1(query);
             }
+            else if (ddlmainpurpose.SelectedItem.Text == "University Result")
+            {
+                query = "3";
+                bindtemp1(query);
+            }
             else if (ddlmainpurpose.SelectedItem.Text == "Attendance Cummulative")
             {
                 query = "4";
@@ -545,8 +550,7 @@ public partial class SecuritySettings : System.Web.UI.Page
     }
 
     /// <summary>
-    /// Works the same way as bindtemple but is limited to one purpose code; it only handles codes
-    /// 0, 1, 2 and 4.
+    /// Works the same way as bindtemple but is limited to one purpose code, 0 to 4.
     /// </summary>
     public void bindtemp1(string temp)
     {
@@ -568,7 +572,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 query2 = "select Template,istemplate from sms_template where istemplate='" + temp + "' and college_code='" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "'";
             }
-            if (temp == "4")
+            if (temp == "3" || temp == "4")
             {
                 query2 = "select Template,istemplate from sms_template where istemplate='" + temp + "' and college_code='" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "'";
             }
@@ -607,6 +611,10 @@ public partial class SecuritySettings : System.Web.UI.Page
                     if (dsbindv.Tables[0].Rows[s]["istemplate"].ToString() == "2")
                     {
                         purposeset = "Finance";
+                    }
+                    if (dsbindv.Tables[0].Rows[s]["istemplate"].ToString() == "3")
+                    {
+                        purposeset = "University Result";
                     }
                     if (dsbindv.Tables[0].Rows[s]["istemplate"].ToString() == "4")
                     {

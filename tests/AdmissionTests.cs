@@ -50,8 +50,17 @@ public class AdmissionTests : PageTest
         Sql("insert into textvaltable values(1,'Term 1','FEECA',13); insert into textvaltable values(2,'Term 2','FEECA',13); insert into textvaltable values(3,'Other','FEECA',14)");
         var page = SignIn().Click("btnAdmissionProc_8");
         Assert.Equal(new[] { "Term 1", "Term 2" }, page.ItemTexts("cblmulterm"));
-        page = page.Check("cbincmulterm").Tick("cblmulterm", "Term 2").Click("btnsave_mulsem");
-        Assert.Equal(new[] { "Term 2" }, page.TickedTexts("cblmulterm"));
+    }
+
+    [Fact]
+    public void D4_MultiTermFeeCategoriesAreSavedPerCollegeAndTickedAgain()
+    {
+        Sql("insert into textvaltable values(1,'Term 1','FEECA',13); insert into textvaltable values(2,'Term 2','FEECA',13); insert into textvaltable values(3,'Term 3','FEECA',13)");
+        var page = SignIn().Click("btnAdmissionProc_8").Check("cbincmulterm").Tick("cblmulterm", "Term 1", "Term 3").Click("btnsave_mulsem");
+        Assert.Contains("alert('Saved successfully')", page.Html.DocumentNode.OuterHtml);
+        page.Check("cbincmulterm").Tick("cblmulterm", "Term 2").Click("btnsave_mulsem");
+        Assert.Equal("2", Scalar("select group_concat(LinkValue) from New_InsSettings where LinkName='MultipleTermFeeCategory' and college_code=13"));
+        Assert.Equal(new[] { "Term 2" }, SignIn().Click("btnAdmissionProc_8").TickedTexts("cblmulterm"));
     }
 
     [Fact]
@@ -84,6 +93,7 @@ public class AdmissionTests : PageTest
         Sql("insert into Course values(1,'B.Sc','UG',1,'Day',13); insert into Course values(2,'M.Sc','PG',2,'Day',13)");
         var page = SignIn().Click("btnAdmissionProc_8").Tick("ddluser", "admin").Change("ddluser");
         Assert.Equal(new[] { "UG", "PG" }, page.Options("ddl_genderset"));
+        Assert.Equal(new[] { "All" }, page.TickedTexts("rdb_genderset"));
         page = page.Select("ddl_genderset", "PG").Change("ddl_genderset").Tick("rdb_genderset", "Male", "Female").Click("btn_GendersetSave");
         Assert.Equal("0,1", Scalar("select MasterValue from co_mastervalues where MasterCriteriaValue1='Online_Application_Gender_Settings' and MasterCriteria='PG' and MasterCriteria1='1' and CollegeCode=13"));
         page = SignIn().Click("btnAdmissionProc_8").Select("ddl_genderset", "PG").Change("ddl_genderset").Tick("ddluser", "admin").Change("ddluser");

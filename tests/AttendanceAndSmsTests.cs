@@ -91,8 +91,9 @@ public class AttendanceAndSmsTests : PageTest
     [Fact]
     public void M2_TemplatesAreFilteredByPurposeAndDeleted()
     {
-        Sql("insert into sms_template values('Dear parent','0',13); insert into sms_template values('Fee due','2',13); insert into sms_template values('Other','2',14)");
+        Sql("insert into sms_template values('Dear parent','0',13); insert into sms_template values('Fee due','2',13); insert into sms_template values('Other','2',14); insert into sms_template values('Passed','3',13)");
         var page = SignIn().Click("btnSMSTemp_7");
+        Assert.Equal(new[] { "1", "University Result", "Passed" }, Cells(page.Select("ddlmainpurpose", "University Result").Change("ddlmainpurpose"), 0));
         Assert.Equal("Please Select Any One Template", page.Click("Delete_Templete").Alert);
         page = page.Select("ddlmainpurpose", "Finance").Change("ddlmainpurpose");
         Assert.Equal(new[] { "1", "Finance", "Fee due" }, Cells(page, 0));
@@ -100,7 +101,7 @@ public class AttendanceAndSmsTests : PageTest
         Assert.Equal(new[] { "2", "Finance", "Fee due" }, Cells(page, 1));
         page = page.Set("FpSpreadsms$0_1", "1").Click("Delete_Templete");
         Assert.Equal("Deleted successfully", page.Alert);
-        Assert.Equal("Fee due,Other", Scalar("select group_concat(Template) from sms_template"));
+        Assert.Equal("Fee due,Other,Passed", Scalar("select group_concat(Template) from sms_template"));
         Assert.Equal(new[] { "1", "Finance", "Fee due" }, Cells(page, 0));
         Assert.Equal(new[] { "1", "Finance", "Other" }, Cells(page.Select("ddlcollege", "Second College").Change("ddlcollege"), 0));
     }

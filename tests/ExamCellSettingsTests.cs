@@ -86,10 +86,10 @@ public class ExamCellSettingsTests : PageTest
         var page = SignIn().Click("btnCOE_4");
         Assert.Equal(new[] { "Invigilation", "Valuation", "Question Paper Setter", "T.A & D.A" }, page.ItemTexts("cbl_FianceTypeCOE"));
         Assert.Equal(new[] { "01/04/2026-31/03/2027" }, page.Options("ddl_FinanceYearCOE"));
-        Assert.Equal(new[] { "Valuation Fee" }, page.Options("ddl_FinanceLedgerCOE"));
-        page = page.Tick("cbl_FianceTypeCOE", "Valuation", "T.A & D.A").Click("Button2");
+        Assert.Equal(new[] { "Valuation Fee", "Term Fee" }, page.Options("ddl_FinanceLedgerCOE"));
+        page = page.Tick("cbl_FianceTypeCOE", "Valuation", "T.A & D.A").Select("ddl_FinanceHeaderCOE", "Tuition").Select("ddl_FinanceLedgerCOE", "Term Fee").Click("Button2");
         Assert.Equal("Saved Successfully", page.Alert);
-        Assert.Equal("3|1|10", Scalar("select FinYearId||'|'||HeaderId||'|'||LedgerId from COEFinanceSetting where CollegeCode=13 and Type='1'"));
+        Assert.Equal("3|2|20", Scalar("select FinYearId||'|'||HeaderId||'|'||LedgerId from COEFinanceSetting where CollegeCode=13 and Type='1'"));
         Assert.Equal("2", Scalar("select count(*) from COEFinanceSetting"));
         page = page.Tick("cbl_FianceTypeCOE").Click("Button2");
         Assert.Equal("Not Saved", page.Alert);
@@ -114,10 +114,10 @@ public class ExamCellSettingsTests : PageTest
     [Fact]
     public void C16_MaxExternalMarkFollowsTheLevel()
     {
-        Sql("insert into COE_Master_Settings values('MaxExternalMark UG','75'); insert into COE_Master_Settings values('MaxExternalMark PG','60')");
+        Sql("insert into COE_Master_Settings values('MaxExternalMark UG','75')");
         var page = SignIn().Click("btnCOE_4");
         Assert.Equal("75", page.Text("TextBox1"));
-        Assert.Equal("60", page.Select("DropDownList1", "PG").Change("DropDownList1").Text("TextBox1"));
+        Assert.Equal("", page.Select("DropDownList1", "PG").Change("DropDownList1").Text("TextBox1"));
     }
 
     [Fact]

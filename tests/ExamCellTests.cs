@@ -102,6 +102,8 @@ public class ExamCellTests : PageTest
         page = page.Select("ddleappledger", "Exam Fee").Set("txtappfee", "175").Click("btnexamfeessave");
         Assert.Equal("Saved successfully", page.Alert);
         Assert.Equal("2;20;175", Scalar("select value from Master_Settings where settings='Semester Mark Sheet'"));
+        page.Select("ddlexamapptype", "Syllabi & Curricular").Change("ddlexamapptype").Set("txtappfee", "60").Click("btnexamfeessave");
+        Assert.Equal("1;10;60", Scalar("select value from Master_Settings where settings='Syllabi & Curricular'"));
     }
 
     [Fact]

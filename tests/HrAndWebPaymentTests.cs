@@ -53,11 +53,11 @@ public class HrAndWebPaymentTests : PageTest
         Assert.Equal("Amount Range Already Exists!", page.Alert);
         Assert.Equal("", page.Text("txtfrmsecamnt"));
 
-        page = page.Click("btn_alertclose").Select("ddlamntorpersec", "Percentage").Change("ddlamntorpersec").Set("txtfrmsecamnt", "500001").Set("txttosecamnt", "1000000").Change("txttosecamnt");
+        page = page.Click("btn_alertclose").Select("ddlamntorpersec", "Percent").Change("ddlamntorpersec").Set("txtfrmsecamnt", "500001").Set("txttosecamnt", "1000000").Change("txttosecamnt");
         Assert.Null(page.Alert);
         page = page.Set("txtuptosec", "10").Click("btnadditset");
         Assert.Equal("Added Successfully!", page.Alert);
-        Assert.Equal(new[] { "500001", "1000000", "Percentage", "10%", "Male" }, Slab(page, 2));
+        Assert.Equal(new[] { "500001", "1000000", "Percent", "10%", "Male" }, Slab(page, 2));
         page = page.Click("btnsaveallitset");
         Assert.Equal("Saved Successfully!", page.Alert);
         Assert.Equal("1|10", Scalar("select Mode||'|'||Amount from HR_ITCalculationSettings where FromRange=500001"));
@@ -72,12 +72,16 @@ public class HrAndWebPaymentTests : PageTest
 
         page = page.Click(RowButton(page, 1, "Update"));
         Assert.Equal("250001", page.Text("txtfrmsecamnt"));
+        Assert.Equal("Percent", page.Selected("ddlamntorpersec"));
         page = page.Click("btn_clear");
         Assert.Equal("", page.Text("txtfrmsecamnt"));
         page = page.Click(RowButton(page, 1, "DELETE"));
         Assert.Equal("0", Scalar("select count(*) from HR_ITCalculationSettings where FromRange=250001"));
         Assert.Equal("500001", Slab(page, 1)[0]);
         Assert.False(page.Select("ddlcollege", "Second College").Change("ddlcollege").Shown("grditset"));
+        Sql("insert into HR_ITCalculationSettings(FromRange,ToRange,Mode,Amount,sex,collegeCode) values(2000000,3000000,0,'0','Female',13)");
+        page = SignIn().Click("btnHRSettings_9").Set("txtfrmsecamnt", "2000000").Set("txttosecamnt", "3000000").Change("txttosecamnt");
+        Assert.Null(page.Alert);
     }
 
     [Fact]

@@ -303,7 +303,7 @@
             <asp:TextBox ID="txtModerMaxMark" runat="server" />
             <asp:DropDownList ID="DropDownList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drpmaxexternalmark"></asp:DropDownList>
             <asp:TextBox ID="TextBox1" runat="server" />
-            <asp:DropDownList ID="ddlexamapptype" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlexamapptype_SelectedIndexChanged"><asp:ListItem Value="Application Form">Application Form</asp:ListItem><asp:ListItem Value="Semester Mark Sheet">Semester Mark Sheet</asp:ListItem><asp:ListItem Value="Course Completaion">Course Completaion</asp:ListItem><asp:ListItem Value="Consolidate Mark Sheet">Consolidate Mark Sheet</asp:ListItem><asp:ListItem Value="Online Application Fee">Online Application Fee</asp:ListItem><asp:ListItem Value="Central Valuation">Central Valuation</asp:ListItem><asp:ListItem Value="Syllabi &amp; Curricular">Syllabi &amp; Curricular</asp:ListItem><asp:ListItem Value="Revaluation">Revaluation</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="ddlexamapptype" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlexamapptype_SelectedIndexChanged"><asp:ListItem Value="Application Form">Application Form</asp:ListItem><asp:ListItem Value="Semester Mark Sheet">Semester Mark Sheet</asp:ListItem><asp:ListItem Value="Course Completaion">Course Completaion</asp:ListItem><asp:ListItem Value="Consolidate Mark Sheet">Consolidate Mark Sheet</asp:ListItem><asp:ListItem Value="Online Application Fee">Online Application Fee</asp:ListItem><asp:ListItem Value="Central Valuation">Central Valuation</asp:ListItem><asp:ListItem Value="Syllabi & Curricular">Syllabi & Curricular</asp:ListItem><asp:ListItem Value="Revaluation">Revaluation</asp:ListItem></asp:DropDownList>
             <asp:TextBox ID="txtappfee" runat="server" />
             <asp:DropDownList ID="ddleappheader" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddleappheader_SelectedIndexChanged"></asp:DropDownList>
             <asp:DropDownList ID="ddleappledger" runat="server"></asp:DropDownList>
@@ -472,7 +472,7 @@
             <asp:Button ID="btnSaveValues" runat="server" Text="btnSaveValues" OnClick="btnSaveValues_click" />
             <asp:TextBox ID="txtfrmsecamnt" runat="server" />
             <asp:TextBox ID="txttosecamnt" runat="server" AutoPostBack="true" OnTextChanged="txttosecamnt_change" />
-            <asp:DropDownList ID="ddlamntorpersec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlamntorpersec_change"><asp:ListItem Value="Amount">Amount</asp:ListItem><asp:ListItem Value="Percentage">Percentage</asp:ListItem></asp:DropDownList>
+            <asp:DropDownList ID="ddlamntorpersec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlamntorpersec_change"><asp:ListItem Value="Amount">Amount</asp:ListItem><asp:ListItem Value="Percent">Percent</asp:ListItem></asp:DropDownList>
             <asp:TextBox ID="txtuptosec" runat="server" />
             <asp:Button ID="btnadditset" runat="server" Text="btnadditset" OnClick="btnadditset_click" />
             <asp:DropDownList ID="ddlgender" runat="server"><asp:ListItem Value="Male">Male</asp:ListItem><asp:ListItem Value="Female">Female</asp:ListItem></asp:DropDownList>
