@@ -529,6 +529,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         }
         catch
         {
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
     #endregion
@@ -607,16 +609,19 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
 
             DataSet dscoltot = dasri.select_method_wo_parameter("select *from absent_fine_amt", "Text");
 
-            // Values are placed by position: result row n goes to sheet row n and result column k
-            // to spread column k (1..hours). A stored "0" is left blank, so zero and unset look
-            // the same.
+            // Each result row goes to the sheet row of its day_value (none when no row has that
+            // day), and result column k to spread column k (1..hours). A stored "0" is left
+            // blank, so zero and unset look the same.
             for (int row = 0; row < dscoltot.Tables[0].Rows.Count; row++)
             {
-                for (coltot = 1; coltot <= hours; coltot++)
+                int dayRow = 0;
+                while (dayRow < 6 && fine_spread.Sheets[0].Cells[dayRow, 0].Text != Convert.ToString(dscoltot.Tables[0].Rows[row]["day_value"]))
+                    dayRow++;
+                for (coltot = 1; coltot <= hours && dayRow < 6; coltot++)
                 {
                     if (dscoltot.Tables[0].Rows[row][coltot].ToString() != "0")
                     {
-                        fine_spread.Sheets[0].Cells[row, coltot].Text = dscoltot.Tables[0].Rows[row][coltot].ToString();
+                        fine_spread.Sheets[0].Cells[dayRow, coltot].Text = dscoltot.Tables[0].Rows[row][coltot].ToString();
                     }
                 }
             }

@@ -48,8 +48,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 {
                     selected_userid = Convert.ToString(ddluser.Items[i].Text);
                     // The value must parse as an Int16, from -32768 to 32767. A value outside that
-                    // range or not numeric throws here, the catch ends the whole loop, and users
-                    // after it are not saved.
+                    // range or not numeric throws here, the catch ends the whole loop with "Not
+                    // Saved", and users after it are not saved.
                     selected_usercode = Convert.ToInt16(ddluser.Items[i].Value);
                     // The same college goes with every selected user in this pass.
                     string selectedclg = Convert.ToString(ddlcollege.SelectedValue);
@@ -275,6 +275,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
 
@@ -552,12 +554,13 @@ public partial class SecuritySettings : System.Web.UI.Page
             }
 
 
-            // With no users selected, only the all-users box is unchecked and txtuser keeps its
-            // previous text. An empty list also lands here, because 0 is tested before the
-            // full-count branch.
+            // With no users selected, the all-users box is unchecked and txtuser shows the
+            // prompt. An empty list also lands here, because 0 is tested before the full-count
+            // branch.
             if (seatcout == 0)
             {
                 chk_alluser.Checked = false;
+                txtuser.Text = "- - Select - -";
             }
             else if (seatcout == ddluser.Items.Count)
             {

@@ -36,7 +36,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 // The box text is taken as day/month/year and rebuilt month first before parsing.
                 // Convert.ToDateTime uses the current thread culture, so this reading holds only
                 // where that culture puts the month first. Text without two '/' separators throws
-                // here, and the empty catch shows no message.
+                // here, and the catch shows "Not Saved".
                 DateTime dt = Convert.ToDateTime(split[1] + '/' + split[0] + '/' + split[2]);
                 DateTime dt1 = Convert.ToDateTime(split1[1] + '/' + split1[0] + '/' + split1[2]);
                 // Equal from and to dates pass, so a single-day window is accepted.
@@ -71,7 +71,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
 
@@ -121,7 +122,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
 
@@ -170,7 +172,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
 
@@ -189,9 +192,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 // with one row per folio name.
                 folioexist = " if exists (select * from Master_Settings where settings='" + EscapeSql(dropFolio.SelectedItem.Text) + "') update Master_Settings set value='" + EscapeSql(prefixsuffix) + "' where settings='" + EscapeSql(dropFolio.SelectedItem.Text) + "' else insert into Master_Settings (settings,value) values ('" + EscapeSql(dropFolio.SelectedItem.Text) + "','" + EscapeSql(prefixsuffix) + "')";
                 int test = dasri.update_method_wo_parameter(folioexist, "text");
-                // folioexist was filled just above, so this message shows whatever row count the
-                // update returned.
-                if (folioexist != "")
+                // The message shows only when the upsert wrote a row.
+                if (test != 0)
                 {
                     imgAlert.Visible = true;
                     lbl_alert.Text = "Saved successfully";

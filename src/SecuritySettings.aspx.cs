@@ -236,8 +236,9 @@ public partial class SecuritySettings : System.Web.UI.Page
                 }
             }
 
-            // With nothing selected the text box keeps its previous text; deft is not applied on
-            // this path.
+            // With nothing selected the text box shows deft.
+            if (seltxt == 0)
+                txt.Text = deft;
             if (seltxt > 0)
             {
                 if (seltxt == 1)
@@ -573,6 +574,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
 

@@ -27,6 +27,9 @@ public class AttendanceAndSmsTests : PageTest
         Assert.Equal("0", Scalar(saved + "'Attendance SMS'"));
         Assert.Equal("1", Scalar(saved + "'Father'"));
         Assert.Equal("1", Scalar("select count(*) from AttendanceSetting where TextName='Attendance SMS'"));
+        Sql("insert into usermaster values(40000,'guest',13,'')");
+        page = SignIn().Click("btnAttendance_5").Tick("ddluser", "admin", "guest").Change("ddluser").Click("btnAtSave");
+        Assert.Equal("Not Saved", page.Alert);
     }
 
     [Fact]

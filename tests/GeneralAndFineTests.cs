@@ -34,9 +34,10 @@ public class GeneralAndFineTests : PageTest
     public void F1_TheFineGridShowsSavesEachDayAndDeletes()
     {
         Sql("insert into PeriodAttndSchedule values(3,1)");
-        Sql("insert into absent_fine_amt(day_value,hr1,hr2,hr3) values('Monday',10,0,0)");
+        Sql("insert into absent_fine_amt(day_value,hr1,hr2,hr3) values('Tuesday',7,0,0); insert into absent_fine_amt(day_value,hr1,hr2,hr3) values('Monday',10,0,0)");
         var page = SignIn().Click("btnFineAmt_2");
         Assert.Equal("10", page.Value("fine_spread$0_1"));
+        Assert.Equal("7", page.Value("fine_spread$1_1"));
         Assert.Equal("", page.Value("fine_spread$0_2"));
         Assert.Equal("Tuesday", page.Value("fine_spread$1_0"));
 
