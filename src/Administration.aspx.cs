@@ -237,14 +237,14 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             string frommonth = Convert.ToString(ddlfrmmon.SelectedIndex + 1);
             string fromyear = Convert.ToString(ddlfrmyear.SelectedItem.Text);
             // The date text is built month first, as "M/d/yyyy", and Convert.ToDateTime reads it
-            // with the current culture.
-            FrmDate = Convert.ToDateTime(frommonth + "/" + fromday + "/" + fromyear);
+            // with the invariant culture, which puts the month first whatever the server's is.
+            FrmDate = Convert.ToDateTime(frommonth + "/" + fromday + "/" + fromyear, System.Globalization.CultureInfo.InvariantCulture);
 
             string tomonth = Convert.ToString(ddltomon.SelectedIndex + 1);
             string toyear = Convert.ToString(ddltoyear.SelectedItem.Text);
             string daysinmonth = monthdays(tomonth, toyear);
             // The range ends on the last day of the end month, taken from monthdays.
-            ToDate = Convert.ToDateTime(tomonth + "/" + daysinmonth + "/" + toyear);
+            ToDate = Convert.ToDateTime(tomonth + "/" + daysinmonth + "/" + toyear, System.Globalization.CultureInfo.InvariantCulture);
             spnyear = ToDate - FrmDate;
             string[] yearday = Convert.ToString(spnyear).Split(new Char[] { '.' });
 
@@ -285,6 +285,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         }
         catch
         {
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
     protected void btnSaveValues_click(object seder, EventArgs e)
@@ -765,8 +767,13 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     // Mode is 0 for "Amount" and 1 for anything else. The "%" added for display is
                     // stripped so only the number is stored in Amount.
                     query = "update HR_ITCalculationSettings set FromRange='" + amntfrom.Replace("'", "''") + "',ToRange='" + amntto.Replace("'", "''") + "',Mode=" + mode + ",Amount='" + itAmountorper.Replace("%", "").Replace("'", "''") + "',collegeCode=" + SqlNumber(ddlcollege.SelectedValue) +",sex='"+gender.Replace("'", "''")+ "' where ITCalculationPK='" + itCalculationPK.Replace("'", "''") + "'";
-                    d2.update_method_wo_parameter(query, "Text");
-                    ScriptManager.RegisterClientScriptBlock((Page)this, typeof(Page), this.UniqueID, "alert('Updated Successfully')", true);
+                    if (d2.update_method_wo_parameter(query, "Text") > 0)
+                        ScriptManager.RegisterClientScriptBlock((Page)this, typeof(Page), this.UniqueID, "alert('Updated Successfully')", true);
+                    else
+                    {
+                        imgAlert.Visible = true;
+                        lbl_alert.Text = "Not Saved";
+                    }
                     GridBind();
                     txtfrmsecamnt.Text = "";
                     txttosecamnt.Text = "";
@@ -777,6 +784,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         }
         catch
         {
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
     protected void btnview_click(object sender, EventArgs e)

@@ -33,12 +33,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                 string[] split = fdate.Split(new Char[] { '/' });
                 string tdate = date2;
                 string[] split1 = tdate.Split(new Char[] { '/' });
-                // The box text is taken as day/month/year and rebuilt month first before parsing.
-                // Convert.ToDateTime uses the current thread culture, so this reading holds only
-                // where that culture puts the month first. Text without two '/' separators throws
-                // here, and the catch shows "Not Saved".
-                DateTime dt = Convert.ToDateTime(split[1] + '/' + split[0] + '/' + split[2]);
-                DateTime dt1 = Convert.ToDateTime(split1[1] + '/' + split1[0] + '/' + split1[2]);
+                // The box text is taken as day/month/year and rebuilt month first before parsing
+                // with the invariant culture, which puts the month first. Text without two '/'
+                // separators throws here, and the catch shows "Not Saved".
+                DateTime dt = Convert.ToDateTime(split[1] + '/' + split[0] + '/' + split[2], System.Globalization.CultureInfo.InvariantCulture);
+                DateTime dt1 = Convert.ToDateTime(split1[1] + '/' + split1[0] + '/' + split1[2], System.Globalization.CultureInfo.InvariantCulture);
                 // Equal from and to dates pass, so a single-day window is accepted.
                 if (dt1 >= dt)
                 {
@@ -93,8 +92,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 string[] split = fdate.Split(new Char[] { '/' });
                 string tdate = date2;
                 string[] split1 = tdate.Split(new Char[] { '/' });
-                DateTime dt = Convert.ToDateTime(split[1] + '/' + split[0] + '/' + split[2]);
-                DateTime dt1 = Convert.ToDateTime(split1[1] + '/' + split1[0] + '/' + split1[2]);
+                DateTime dt = Convert.ToDateTime(split[1] + '/' + split[0] + '/' + split[2], System.Globalization.CultureInfo.InvariantCulture);
+                DateTime dt1 = Convert.ToDateTime(split1[1] + '/' + split1[0] + '/' + split1[2], System.Globalization.CultureInfo.InvariantCulture);
                 if (dt1 >= dt)
                 {
                     // Same upsert as the apply window, keyed by the 'Code Settings' tag.
@@ -144,8 +143,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 string[] split = fdate.Split(new Char[] { '/' });
                 string tdate = date2;
                 string[] split1 = tdate.Split(new Char[] { '/' });
-                DateTime dt = Convert.ToDateTime(split[1] + '/' + split[0] + '/' + split[2]);
-                DateTime dt1 = Convert.ToDateTime(split1[1] + '/' + split1[0] + '/' + split1[2]);
+                DateTime dt = Convert.ToDateTime(split[1] + '/' + split[0] + '/' + split[2], System.Globalization.CultureInfo.InvariantCulture);
+                DateTime dt1 = Convert.ToDateTime(split1[1] + '/' + split1[0] + '/' + split1[2], System.Globalization.CultureInfo.InvariantCulture);
                 if (dt1 >= dt)
                 {
                     // Same upsert as the apply window, keyed by the 'Applno Settings' tag.

@@ -192,7 +192,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
 
@@ -212,7 +213,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-
+            // The caller shows "Not Saved" in place of its success message.
+            throw;
         }
     }
 
@@ -480,7 +482,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
 
@@ -498,7 +501,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-
+            // The caller shows "Not Saved" in place of "Deleted successfully".
+            throw;
         }
     }
 
