@@ -539,6 +539,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
     protected void selectedFeesMode()

@@ -435,6 +435,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         }
         catch
         {
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
     protected void btn_clear_Click(object sender, EventArgs e)

@@ -474,6 +474,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch
         {
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
 
@@ -735,7 +737,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         }
         catch
         {
-
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Not Saved";
         }
     }
 
