@@ -326,8 +326,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
     private static string SqlNumber(string value)
     {
         long number;
-        // Callers catch the exception silently. A non-numeric college or header code therefore
-        // leaves the list that was just cleared empty.
+        // The list loaders catch the exception silently. A non-numeric college or header code
+        // therefore leaves the list that was just cleared empty.
         if (!long.TryParse(Convert.ToString(value).Trim(), out number))
         {
             throw new FormatException();
