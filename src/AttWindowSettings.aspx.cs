@@ -30,9 +30,9 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             // The header selection may be a comma list, which is expanded into the IN clause. Only
             // ledgers with LedgerMode 0 are loaded.
+            ddleappledger.Items.Clear();
             string ledger = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + SqlText(ddlcollege.SelectedValue) + "' and L.HeaderFK in (" + SqlList(Convert.ToString(ddleappheader.SelectedItem.Value)) + ")";
             DataSet lstbndng = dasri.select_method_wo_parameter(ledger, "text");
-            ddleappledger.Items.Clear();
             if (lstbndng.Tables.Count > 0 && lstbndng.Tables[0].Rows.Count > 0)
             {
                 ddleappledger.DataSource = lstbndng;

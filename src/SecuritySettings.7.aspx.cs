@@ -239,6 +239,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 Session["entryit"] = null;
             }
         }
+        catch (FormatException)
+        {
+            imgAlert.Visible = true;
+            lbl_alert.Text = "Please Enter the From Range and To Range Amount!";
+        }
         catch
         {
         }
