@@ -63,7 +63,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             if (rdb_ind.Checked)
             {
                 // Lists only users of the chosen college whose group_code is '0', '-1' or empty.
-                query = "select distinct user_code,user_id from usermaster where college_code=" + NumericCode(Convert.ToString(ddlcollege.SelectedItem.Value)) + "  and group_code in('0','-1','')  order by user_id";
+                query = "select distinct user_code,user_id from usermaster where college_code=" + NumericCode(ddlcollege.SelectedItem.Value) + "  and group_code in('0','-1','')  order by user_id";
             }
             else if (rdb_grp.Checked)
             {
@@ -112,7 +112,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
 
                 // Uses the first header bound just above as the default selection, so this must
                 // run after the header DataBind. Only LedgerMode 0 ledgers are listed.
-                string ledgerquery = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = " + NumericCode(ddlcollege.SelectedValue) + " and L.HeaderFK in (" + NumericCode(Convert.ToString(ddleappheader.SelectedItem.Value)) + ")";
+                string ledgerquery = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = " + NumericCode(ddlcollege.SelectedValue) + " and L.HeaderFK in (" + NumericCode(ddleappheader.SelectedItem.Value) + ")";
                 DataSet dsledger = dasri.select_method_wo_parameter(ledgerquery, "text");
 
                 if (dsapplication.Tables.Count > 0 && dsapplication.Tables[0].Rows.Count > 0)
@@ -484,7 +484,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     // A blank or unparsable amount is stored as 0. A parsable amount keeps its
                     // original text, so forms such as "1e3" that NumberStyles.Float accepts go
                     // into the SQL unchanged.
-                    if (amt_val.ToString().Trim() == "")
+                    if (amt_val.Trim() == "")
                         amt_val = "0";
                     double amtNumber;
                     if (!double.TryParse(amt_val.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out amtNumber))

@@ -24,7 +24,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             string type = EscapeSql(ddltypecollege.SelectedItem.Text);
 
-            if (type.ToString() != "---Select---")
+            if (type != "---Select---")
             {
                 string edu_level = EscapeSql(ddleduction_level.SelectedItem.Text);
                 string date = fromdate.Text;
@@ -81,7 +81,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             string type = EscapeSql(ddlapplicationcode_colltype.SelectedItem.Text);
 
-            if (type.ToString() != "---Select---")
+            if (type != "---Select---")
             {
                 string edu_level = EscapeSql(ddlapplicationcode_edulevel.SelectedItem.Text);
 
@@ -132,7 +132,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             string type = EscapeSql(ddlapplicatonno_colltype.SelectedItem.Text);
 
-            if (type.ToString() != "---Select---")
+            if (type != "---Select---")
             {
                 string edu_level = EscapeSql(ddlapplicatonno_edulevel.SelectedItem.Text);
 
@@ -325,7 +325,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 {
                     if (ddluser.Items[i].Selected)
                     {
-                        selected_userid = Convert.ToString(ddluser.Items[i].Text);
+                        selected_userid = ddluser.Items[i].Text;
                         // Convert.ToInt16 accepts only values from -32768 to 32767. Any other
                         // value, or a non-numeric one, throws and the empty catch stops the whole
                         // bind.
@@ -347,7 +347,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 if (group_code.Trim() != "")
                 {
                     string user_list = "";
-                    user_list = "select user_code,user_id from UserMaster where (" + group_code + ") and college_code ='" + EscapeSql(Convert.ToString(ddlcollege.SelectedValue)) + "' order by user_id";
+                    user_list = "select user_code,user_id from UserMaster where (" + group_code + ") and college_code ='" + EscapeSql(ddlcollege.SelectedValue) + "' order by user_id";
 
                     dsbindv.Clear();
                     dsbindv = dasri.select_method_wo_parameter(user_list, "Text");
@@ -408,7 +408,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
 
 
-            string save1 = EscapeSql(txtminicamode.Text.ToString());
+            string save1 = EscapeSql(txtminicamode.Text);
             // The setting name is "min Ica Moderation " followed by the selected item's text,
             // giving one row per dropdown entry.
             string savequery = "if not exists (select * from COE_Master_Settings where settings = 'min Ica Moderation " + EscapeSql(ddlminicamode.SelectedItem.Text) + "')";
@@ -465,7 +465,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                     for (int oprlipk = 0; oprlipk <= orrliststring.GetUpperBound(0); oprlipk++)
                     {
                         Fpmarksheetform.Sheets[0].RowCount++;
-                        Fpmarksheetform.Sheets[0].Cells[Fpmarksheetform.Sheets[0].RowCount - 1, 0].Text = orrliststring[oprlipk].ToString();
+                        Fpmarksheetform.Sheets[0].Cells[Fpmarksheetform.Sheets[0].RowCount - 1, 0].Text = orrliststring[oprlipk];
                     }
                 }
 
@@ -525,11 +525,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                         // blanks are kept as empty pieces, so rows "", "40", "" save as "40~".
                         if (value == "")
                         {
-                            value = Fpmarksheetform.Sheets[0].Cells[marksval, 0].Text.ToString();
+                            value = Fpmarksheetform.Sheets[0].Cells[marksval, 0].Text;
                         }
                         else
                         {
-                            value = value + "~" + Fpmarksheetform.Sheets[0].Cells[marksval, 0].Text.ToString();
+                            value = value + "~" + Fpmarksheetform.Sheets[0].Cells[marksval, 0].Text;
                         }
                     }
                     string savval = "if not exists(select value from COE_Master_Settings where settings='" + EscapeSql(ddlmarksheetadd.Text) + " Passing Minimum')";
@@ -592,10 +592,10 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             // Key shape is "<batch>/<education level>/Moderation". The old row is always deleted
             // first, so a blank mark box clears the setting, yet the save message still shows.
-            string stettings = EscapeSql(ddlmodbatch.Text.ToString() + "/" + ddlmodedu.Text.ToString() + "/Moderation");
+            string stettings = EscapeSql(ddlmodbatch.Text + "/" + ddlmodedu.Text + "/Moderation");
             string delvdq = "delete from COE_Master_Settings where settings='" + stettings + "'";
             dasri.update_method_wo_parameter(delvdq, "Text");
-            string mark = txtmodmark.Text.ToString();
+            string mark = txtmodmark.Text;
             if (mark.Trim() != "" && mark != null)
             {
 
@@ -618,7 +618,7 @@ public partial class SecuritySettings : System.Web.UI.Page
     {
         try
         {
-            string stettings = EscapeSql(ddlmodbatch.Text.ToString() + "/" + ddlmodedu.Text.ToString() + "/Moderation");
+            string stettings = EscapeSql(ddlmodbatch.Text + "/" + ddlmodedu.Text + "/Moderation");
             string value = dasri.GetFunction("select value from COE_Master_Settings where settings='" + stettings + "'");
             // A stored "0" is shown as a blank box. A moderation of zero therefore looks the same
             // as no setting at all.
@@ -642,10 +642,10 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             // Key shape is "<batch>/<education level>/Fail Grade". The delete always runs first,
             // so an empty grade box removes the setting.
-            string stettings = EscapeSql(ddlfailbatch.Text.ToString() + "/" + ddlfialedu.Text.ToString() + "/Fail Grade");
+            string stettings = EscapeSql(ddlfailbatch.Text + "/" + ddlfialedu.Text + "/Fail Grade");
             string delvdq = "delete from COE_Master_Settings where settings='" + stettings + "'";
             dasri.update_method_wo_parameter(delvdq, "Text");
-            string mark = txtfailgrade.Text.ToString();
+            string mark = txtfailgrade.Text;
             if (mark.Trim() != "" && mark != null)
             {
 
@@ -668,7 +668,7 @@ public partial class SecuritySettings : System.Web.UI.Page
     {
         try
         {
-            string stettings = EscapeSql(ddlfailbatch.Text.ToString() + "/" + ddlfialedu.Text.ToString() + "/Fail Grade");
+            string stettings = EscapeSql(ddlfailbatch.Text + "/" + ddlfialedu.Text + "/Fail Grade");
             string value = dasri.GetFunction("select value from COE_Master_Settings where settings='" + stettings + "'");
             // A stored "0" displays as blank, the same as no row.
             if (value == "0")
@@ -929,7 +929,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             // query. With no matching ledgers, the previous ledger items remain.
             if (ddl_tapal_header.Items.Count > 0)
             {
-                string header_pk = EscapeSql(Convert.ToString(ddl_tapal_header.SelectedItem.Value));
+                string header_pk = EscapeSql(ddl_tapal_header.SelectedItem.Value);
                 string ledquery = "SELECT LedgerPK,LedgerName FROM FM_HeaderMaster H,FM_LedgerMaster L WHERE H.HeaderPK = L.HeaderFK AND L.HeaderFK = '" + header_pk + "' AND LedgerMode = 1";
                 ds = d2.select_method_wo_parameter(ledquery, "Text");
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -1025,11 +1025,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                 {
                     if (headerfk == "")
                     {
-                        headerfk = EscapeSql(chkl_head.Items[i].Value.ToString());
+                        headerfk = EscapeSql(chkl_head.Items[i].Value);
                     }
                     else
                     {
-                        headerfk = headerfk + "','" + EscapeSql(chkl_head.Items[i].Value.ToString()) + "";
+                        headerfk = headerfk + "','" + EscapeSql(chkl_head.Items[i].Value) + "";
                     }
                 }
             }

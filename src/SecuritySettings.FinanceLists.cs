@@ -237,7 +237,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = collegecode1;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = ddlcollege.SelectedItem.Value.ToString();
+                collegecode = ddlcollege.SelectedItem.Value;
             }
             ddl_hdrFine.Items.Clear();
             string selectQ = "SELECT distinct HeaderPK,HeaderName FROM FM_HeaderMaster H WHERE CollegeCode = '" + EscapeSql(collegecode) + "'";
@@ -264,13 +264,13 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = collegecode1;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = ddlcollege.SelectedItem.Value.ToString();
+                collegecode = ddlcollege.SelectedItem.Value;
             }
             ddl_lgrFine.Items.Clear();
             if (ddl_hdrFine.Items.Count > 0)
             {
                 // Lists only ledgers with LedgerMode 0 under the selected header and college.
-                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(Convert.ToString(ddl_hdrFine.SelectedItem.Value)) + "')";
+                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(ddl_hdrFine.SelectedItem.Value) + "')";
                 ds = d2.select_method_wo_parameter(selectQ, "Text");
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -309,7 +309,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = collegecode1;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = ddlcollege.SelectedItem.Value.ToString();
+                collegecode = ddlcollege.SelectedItem.Value;
             }
             ddlreadmfinehed.Items.Clear();
             string selectQ = "SELECT distinct HeaderPK,HeaderName FROM FM_HeaderMaster H WHERE CollegeCode = '" + EscapeSql(collegecode) + "'";
@@ -335,12 +335,12 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = collegecode1;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = ddlcollege.SelectedItem.Value.ToString();
+                collegecode = ddlcollege.SelectedItem.Value;
             }
             ddlreadmfineled.Items.Clear();
             if (ddlreadmfinehed.Items.Count > 0)
             {
-                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(Convert.ToString(ddlreadmfinehed.SelectedItem.Value)) + "')";
+                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(ddlreadmfinehed.SelectedItem.Value) + "')";
                 ds = d2.select_method_wo_parameter(selectQ, "Text");
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -392,7 +392,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string stream = string.Empty;
             if (ddlstream.Items.Count > 0)
             {
-                stream = Convert.ToString(ddlstream.SelectedItem.Value);
+                stream = ddlstream.SelectedItem.Value;
             }
             string sqlquery = "select distinct Edu_Level  from course  where  college_code='" + EscapeSql(ddlcollege.SelectedItem.Value) + "'";
             // Without a stream, levels from every course type in the college are listed.
@@ -470,21 +470,21 @@ public partial class SecuritySettings : System.Web.UI.Page
             string feemode = string.Empty;
             if (ddlstream.Items.Count > 0)
             {
-                strm = Convert.ToString(ddlstream.SelectedItem.Value);
+                strm = ddlstream.SelectedItem.Value;
             }
             if (ddledlevel.Items.Count > 0)
             {
-                edlvel = Convert.ToString(ddledlevel.SelectedItem.Value);
+                edlvel = ddledlevel.SelectedItem.Value;
             }
             if (ddlledger.Items.Count > 0)
             {
-                ledg = Convert.ToString(ddlledger.SelectedItem.Value);
+                ledg = ddlledger.SelectedItem.Value;
                 // The header key is looked up from the chosen ledger, not taken from a header
                 // picker.
                 hdrfk = d2.GetFunction("select headerfk from FM_LedgerMaster where LedgerPK='" + EscapeSql(ledg) + "' ");
             }
             // TryParse leaves amt at 0 for text such as "abc" or an empty box.
-            double.TryParse(Convert.ToString(txtamt.Text.Trim()), out amt);
+            double.TryParse(txtamt.Text.Trim(), out amt);
             // Index 0 is online application fees. Any other index, including -1 when nothing is
             // selected, saves as registration fees.
             if (rbfeesmode.SelectedIndex == 0)
@@ -561,7 +561,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = string.Empty;
             if (ddl_otColleges.Items.Count > 0)
             {
-                collegecode = ddl_otColleges.SelectedItem.Value.ToString();
+                collegecode = ddl_otColleges.SelectedItem.Value;
             }
             ddl_otTransHeader.Items.Clear();
             string selectQ = "SELECT distinct HeaderPK,HeaderName FROM FM_HeaderMaster H WHERE CollegeCode = '" + EscapeSql(collegecode) + "'";
@@ -587,12 +587,12 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = string.Empty;
             if (ddl_otColleges.Items.Count > 0)
             {
-                collegecode = ddl_otColleges.SelectedItem.Value.ToString();
+                collegecode = ddl_otColleges.SelectedItem.Value;
             }
             ddl_otTransLedger.Items.Clear();
             if (ddl_otTransHeader.Items.Count > 0)
             {
-                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(Convert.ToString(ddl_otTransHeader.SelectedItem.Value)) + "')";
+                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(ddl_otTransHeader.SelectedItem.Value) + "')";
                 ds = d2.select_method_wo_parameter(selectQ, "Text");
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -617,7 +617,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = string.Empty;
             if (ddl_otColleges.Items.Count > 0)
             {
-                collegecode = ddl_otColleges.SelectedItem.Value.ToString();
+                collegecode = ddl_otColleges.SelectedItem.Value;
             }
             ddl_otFineHeader.Items.Clear();
             string selectQ = "SELECT distinct HeaderPK,HeaderName FROM FM_HeaderMaster H WHERE CollegeCode = '" + EscapeSql(collegecode) + "'";
@@ -647,7 +647,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = string.Empty;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = ddlcollege.SelectedItem.Value.ToString();
+                collegecode = ddlcollege.SelectedItem.Value;
             }
             ddl_studmessheader.Items.Clear();
             string selectQ = "SELECT distinct HeaderPK,HeaderName FROM FM_HeaderMaster H WHERE CollegeCode = '" + EscapeSql(collegecode) + "'";
@@ -682,12 +682,12 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = string.Empty;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = ddlcollege.SelectedItem.Value.ToString();
+                collegecode = ddlcollege.SelectedItem.Value;
             }
             ddl_studmessledger.Items.Clear();
             if (ddl_studmessheader.Items.Count > 0)
             {
-                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(Convert.ToString(ddl_studmessheader.SelectedItem.Value)) + "')";
+                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(ddl_studmessheader.SelectedItem.Value) + "')";
                 ds = d2.select_method_wo_parameter(selectQ, "Text");
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -711,12 +711,12 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = string.Empty;
             if (ddl_otColleges.Items.Count > 0)
             {
-                collegecode = ddl_otColleges.SelectedItem.Value.ToString();
+                collegecode = ddl_otColleges.SelectedItem.Value;
             }
             ddl_otFineLedger.Items.Clear();
             if (ddl_otFineHeader.Items.Count > 0)
             {
-                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(Convert.ToString(ddl_otFineHeader.SelectedItem.Value)) + "')";
+                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(ddl_otFineHeader.SelectedItem.Value) + "')";
                 ds = d2.select_method_wo_parameter(selectQ, "Text");
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -851,7 +851,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = collegecode1;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = ddlcollege.SelectedItem.Value.ToString();
+                collegecode = ddlcollege.SelectedItem.Value;
             }
             ddlhdrtrans.Items.Clear();
             string selectQ = "SELECT distinct HeaderPK,HeaderName FROM FM_HeaderMaster H WHERE CollegeCode = '" + EscapeSql(collegecode) + "'";
@@ -878,12 +878,12 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = collegecode1;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = ddlcollege.SelectedItem.Value.ToString();
+                collegecode = ddlcollege.SelectedItem.Value;
             }
             ddllgrtrans.Items.Clear();
             if (ddlhdrtrans.Items.Count > 0)
             {
-                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(Convert.ToString(ddlhdrtrans.SelectedItem.Value)) + "')";
+                string selectQ = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + EscapeSql(collegecode) + "' and L.HeaderFK in ('" + EscapeSql(ddlhdrtrans.SelectedItem.Value) + "')";
                 ds = d2.select_method_wo_parameter(selectQ, "Text");
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -934,7 +934,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 if (ddluser.Items[g].Selected == true)
                 {
                     string delterm = string.Empty;
-                    selected_userid = Convert.ToString(ddluser.Items[g].Text);
+                    selected_userid = ddluser.Items[g].Text;
                     // Convert.ToInt16 throws on a non-numeric value or one outside -32768..32767.
                     // The exception ends the whole save, including users later in the list.
                     selected_usercode = Convert.ToInt16(ddluser.Items[g].Value);
@@ -953,7 +953,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                     string[] values = degreecode.Split(',');
                     for (int value = 0; value < values.Length; value++)
                     {
-                        string template = EscapeSql(Convert.ToString(values[value]));
+                        string template = EscapeSql(values[value]);
                         // The row is removed before any insert. Leaving year or month unset
                         // therefore clears the stored period for that template instead of keeping
                         // the old one.
@@ -964,7 +964,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                         if (ddlemyear.Text.Trim() != "" && ddlemyear.Text.Trim() != "0" && ddlemmonth.Text.Trim() != "" && ddlemmonth.Text != "0".Trim())
                         {
                             // Stored as "year,month", year first.
-                            string examyearandmonth = EscapeSql(ddlemyear.SelectedValue.ToString() + "," + ddlemmonth.SelectedValue.ToString());
+                            string examyearandmonth = EscapeSql(ddlemyear.SelectedValue + "," + ddlemmonth.SelectedValue);
                             delterm = "if Exists (select value from master_settings where settings='" + examyearmonth + "' and " + strusergruop + "='" + selected_usercode + "' and template='" + template + "') Update master_settings set value='" + examyearandmonth + "',template='" + template + "' where settings='" + examyearmonth + "' and " + strusergruop + "='" + selected_usercode + "' and template='" + template + "'" +
                             "  else insert into master_settings(settings,value," + strusergruop + ",template) values('" + examyearmonth + "','" + examyearandmonth + "','" + selected_usercode + "','" + template + "')";
                             dasri.update_method_wo_parameter(delterm, "text");
@@ -979,8 +979,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                     // non-empty and not "0".
                     if (ddlExamYearResult.Items.Count > 0 && ddlExamMonthResult.Items.Count > 0)
                     {
-                        string examMonth = Convert.ToString(ddlExamMonthResult.SelectedValue).Trim();
-                        string examYear = Convert.ToString(ddlExamYearResult.SelectedValue).Trim();
+                        string examMonth = ddlExamMonthResult.SelectedValue.Trim();
+                        string examYear = ddlExamYearResult.SelectedValue.Trim();
                         string examyearandmonthResult = EscapeSql(examYear + "," + examMonth);
                         if (!string.IsNullOrEmpty(examMonth) && !string.IsNullOrEmpty(examYear) && examYear.Trim() != "0" && examMonth.Trim() != "0")
                         {

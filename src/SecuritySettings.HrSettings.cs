@@ -21,7 +21,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             string collegecode = collegecode1;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = Convert.ToString(ddlcollege.SelectedItem.Value);
+                collegecode = ddlcollege.SelectedItem.Value;
             }
 
             // Clearing first means a failed or empty query leaves no ledgers from a previous
@@ -33,7 +33,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 // are listed.
                 string strQry = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0" +
                                 "   AND L.CollegeCode = " + SqlNumber(collegecode) + " and L.HeaderFK in (" +
-                                SqlNumber(Convert.ToString(ddlMainJrHed.SelectedItem.Value)) + ")";
+                                SqlNumber(ddlMainJrHed.SelectedItem.Value) + ")";
                 ds = d2.select_method_wo_parameter(strQry, "Text");
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -69,7 +69,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             string collegecode = collegecode1;
             if (ddl_otColleges.Items.Count > 0)
             {
-                collegecode = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+                collegecode = ddl_otColleges.SelectedItem.Value;
             }
 
             ddlOtherJrHed.Items.Clear();
@@ -99,7 +99,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             string collegecode = collegecode1;
             if (ddl_otColleges.Items.Count > 0)
             {
-                collegecode = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+                collegecode = ddl_otColleges.SelectedItem.Value;
             }
             // Cleared before querying so an empty or failed result shows no stale ledgers.
             ddlOtherJrLed.Items.Clear();
@@ -107,7 +107,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             {
 
                 string strQry = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0" +
-                                "   AND L.CollegeCode = " + SqlNumber(collegecode) + " and L.HeaderFK in (" + SqlNumber(Convert.ToString(ddlOtherJrHed.SelectedItem.Value)) + ")";
+                                "   AND L.CollegeCode = " + SqlNumber(collegecode) + " and L.HeaderFK in (" + SqlNumber(ddlOtherJrHed.SelectedItem.Value) + ")";
                 ds = d2.select_method_wo_parameter(strQry, "Text");
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -133,7 +133,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             certificateformat_grid.DataBind();
             // This local DataSet hides the page-level ds, so this method leaves that field
             // unchanged.
-            DataSet ds = d2.select_method_wo_parameter("select distinct Certificate_ID,CertificateName,CertifcateFormat from CertificateNameDetail where Collegecode='" + SqlText(Convert.ToString(ddlcollege.SelectedItem.Value)) + "'", "TEXT");
+            DataSet ds = d2.select_method_wo_parameter("select distinct Certificate_ID,CertificateName,CertifcateFormat from CertificateNameDetail where Collegecode='" + SqlText(ddlcollege.SelectedItem.Value) + "'", "TEXT");
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 certificateformat_grid.DataSource = ds.Tables[0];
@@ -164,7 +164,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             }
             // The grid is bound again here, and this second pass overwrites the first, so each row
             // ends with nine choices.
-            DataSet mastersetting = d2.select_method_wo_parameter("select distinct Certificate_ID,CertificateName,CertifcateFormat from CertificateNameDetail where Collegecode='" + SqlText(Convert.ToString(ddlcollege.SelectedItem.Value)) + "'", "text");
+            DataSet mastersetting = d2.select_method_wo_parameter("select distinct Certificate_ID,CertificateName,CertifcateFormat from CertificateNameDetail where Collegecode='" + SqlText(ddlcollege.SelectedItem.Value) + "'", "text");
             if (mastersetting.Tables[0].Rows.Count > 0)
             {
                 certificateformat_grid.DataSource = mastersetting.Tables[0];
@@ -235,13 +235,13 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             // The month comes from SelectedIndex + 1, so the month list must hold
             // January..December in order with no leading placeholder.
             string frommonth = Convert.ToString(ddlfrmmon.SelectedIndex + 1);
-            string fromyear = Convert.ToString(ddlfrmyear.SelectedItem.Text);
+            string fromyear = ddlfrmyear.SelectedItem.Text;
             // The date text is built month first, as "M/d/yyyy", and Convert.ToDateTime reads it
             // with the invariant culture, which puts the month first whatever the server's is.
             FrmDate = Convert.ToDateTime(frommonth + "/" + fromday + "/" + fromyear, System.Globalization.CultureInfo.InvariantCulture);
 
             string tomonth = Convert.ToString(ddltomon.SelectedIndex + 1);
-            string toyear = Convert.ToString(ddltoyear.SelectedItem.Text);
+            string toyear = ddltoyear.SelectedItem.Text;
             string daysinmonth = monthdays(tomonth, toyear);
             // The range ends on the last day of the end month, taken from monthdays.
             ToDate = Convert.ToDateTime(tomonth + "/" + daysinmonth + "/" + toyear, System.Globalization.CultureInfo.InvariantCulture);
@@ -264,7 +264,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
 
             // Saved as "frommonth,fromyear-tomonth,toyear". For example, April 2023 to March 2024
             // becomes "4,2023-3,2024".
-            accessYear = Convert.ToString(frommonth + "," + fromyear + "-" + tomonth + "," + toyear);
+            accessYear = frommonth + "," + fromyear + "-" + tomonth + "," + toyear;
             string linkcall = "IT Calculation Settings";
             string college = SqlText(ddlcollege.SelectedValue);
             accessYear = SqlText(accessYear);
@@ -293,8 +293,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
     {
         try
         {
-            string panno = Convert.ToString(txtPanNo.Text).Replace("'", "''");
-            string tanno = Convert.ToString(txtTanNo.Text).Replace("'", "''");
+            string panno = txtPanNo.Text.Replace("'", "''");
+            string tanno = txtTanNo.Text.Replace("'", "''");
             string college = SqlText(ddlcollege.SelectedValue);
             string query;
             int upd;
@@ -328,7 +328,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         long number;
         // The list loaders catch the exception silently. A non-numeric college or header code
         // therefore leaves the list that was just cleared empty.
-        if (!long.TryParse(Convert.ToString(value).Trim(), out number))
+        if (!long.TryParse(value.Trim(), out number))
         {
             throw new FormatException();
         }
@@ -472,14 +472,14 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 lbl_alert.Text = "Please Select PF Year!";
                 return;
             }
-            string frommonth = Convert.ToString(ddlfrommonthpt.SelectedValue);
-            string fromyear = Convert.ToString(ddlfromyearpt.SelectedItem.Text);
+            string frommonth = ddlfrommonthpt.SelectedValue;
+            string fromyear = ddlfromyearpt.SelectedItem.Text;
             // This parse needs a real month value. A month left at "Select" makes the conversion
             // throw, and the empty catch ends the handler silently.
             DateTime fromdate = Convert.ToDateTime(frommonth + "-" + fromyear);
 
-            string tomonth = Convert.ToString(ddltomonthpt.SelectedValue);
-            string toyear = Convert.ToString(ddltoyearpt.SelectedItem.Text);
+            string tomonth = ddltomonthpt.SelectedValue;
+            string toyear = ddltoyearpt.SelectedItem.Text;
             string monnum = monthdays(tomonth, toyear);
             DateTime todt = Convert.ToDateTime(tomonth + "-" + toyear);
 
@@ -503,7 +503,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             {
                 if (ddluser.Items[i].Selected)
                 {
-                    selected_userid = Convert.ToString(ddluser.Items[i].Text);
+                    selected_userid = ddluser.Items[i].Text;
                     // User codes must fit a 16-bit signed value (−32768..32767). A larger code
                     // throws, and the empty catch stops the loop with no message.
                     selected_usercode = Convert.ToInt16(ddluser.Items[i].Value);
@@ -558,22 +558,22 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 string amrgender = "";
                 int retntrntyptframtorange = 0;
 
-                amntfrom = Convert.ToString(txtfrmsecamnt.Text);
-                amntto = Convert.ToString(txttosecamnt.Text);
+                amntfrom = txtfrmsecamnt.Text;
+                amntto = txttosecamnt.Text;
                 // Gender is taken by display text, and slab clashes are compared on that same
                 // text.
-                gender = Convert.ToString(ddlgender.SelectedItem.Text).Trim();
-                itCalculationPK = Convert.ToString(txtItCalPk.Text);
-                itamountperinmode = Convert.ToString(ddlamntorpersec.SelectedItem.Text);
+                gender = ddlgender.SelectedItem.Text.Trim();
+                itCalculationPK = txtItCalPk.Text;
+                itamountperinmode = ddlamntorpersec.SelectedItem.Text;
                 if (itamountperinmode.Trim() == "Amount")
                 {
-                    itAmountorper = Convert.ToString(txtuptosec.Text);
+                    itAmountorper = txtuptosec.Text;
                 }
                 else
                 {
                     // Percent values get a "%" suffix for display. The update branch removes it
                     // again before storing.
-                    itAmountorper = Convert.ToString(txtuptosec.Text) + "%";
+                    itAmountorper = txtuptosec.Text + "%";
                 }
 
                 divgrditset.Visible = true;
@@ -622,9 +622,9 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                                 // counter below depends on that repetition count.
                                 for (int j = 0; j < dtits.Columns.Count; j++)
                                 {
-                                    retstoragefrmrag = Convert.ToString(Convert.ToString(dtits.Rows[i][1]).Trim());// 1 means amount from
-                                    rettostoragefrmrag = Convert.ToString(Convert.ToString(dtits.Rows[i][2]).Trim());// 2 means amount to
-                                    amrgender = Convert.ToString(Convert.ToString(dtits.Rows[i][5]).Trim());// 5 means gender
+                                    retstoragefrmrag = Convert.ToString(dtits.Rows[i][1]).Trim();// 1 means amount from
+                                    rettostoragefrmrag = Convert.ToString(dtits.Rows[i][2]).Trim();// 2 means amount to
+                                    amrgender = Convert.ToString(dtits.Rows[i][5]).Trim();// 5 means gender
                                     // Both ends are inclusive, and the check applies only within
                                     // the same gender. The first clause catches a stored range
                                     // that contains the new one. The second catches any
@@ -680,11 +680,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                         {
                             drits = dtits.NewRow();
                             drits["sno"] = Convert.ToString(dtits.Rows.Count + 1);
-                            drits["itfrmamnt"] = Convert.ToString(amntfrom);
-                            drits["ittoamnt"] = Convert.ToString(amntto);
-                            drits["itmode"] = Convert.ToString(itamountperinmode);
-                            drits["itamntorper"] = Convert.ToString(itAmountorper);
-                            drits["gender"] = Convert.ToString(gender);
+                            drits["itfrmamnt"] = amntfrom;
+                            drits["ittoamnt"] = amntto;
+                            drits["itmode"] = itamountperinmode;
+                            drits["itamntorper"] = itAmountorper;
+                            drits["gender"] = gender;
                             dtits.Rows.Add(drits);
                             Session["dtitset"] = dtits;
                         }
@@ -694,12 +694,12 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                         // With no session list yet, the first slab is added without any clash
                         // check.
                         drits = dtits.NewRow();
-                        drits["sno"] = Convert.ToString("1");
-                        drits["itfrmamnt"] = Convert.ToString(amntfrom);
-                        drits["ittoamnt"] = Convert.ToString(amntto);
-                        drits["itmode"] = Convert.ToString(itamountperinmode);
-                        drits["itamntorper"] = Convert.ToString(itAmountorper);
-                        drits["gender"] = Convert.ToString(gender);
+                        drits["sno"] = "1";
+                        drits["itfrmamnt"] = amntfrom;
+                        drits["ittoamnt"] = amntto;
+                        drits["itmode"] = itamountperinmode;
+                        drits["itamntorper"] = itAmountorper;
+                        drits["gender"] = gender;
                         dtits.Rows.Add(drits);
                         Session["dtitset"] = dtits;
                     }
@@ -768,7 +768,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     // stripped so only the number is stored in Amount.
                     query = "update HR_ITCalculationSettings set FromRange='" + amntfrom.Replace("'", "''") + "',ToRange='" + amntto.Replace("'", "''") + "',Mode=" + mode + ",Amount='" + itAmountorper.Replace("%", "").Replace("'", "''") + "',collegeCode=" + SqlNumber(ddlcollege.SelectedValue) +",sex='"+gender.Replace("'", "''")+ "' where ITCalculationPK='" + itCalculationPK.Replace("'", "''") + "'";
                     if (d2.update_method_wo_parameter(query, "Text") > 0)
-                        ScriptManager.RegisterClientScriptBlock((Page)this, typeof(Page), this.UniqueID, "alert('Updated Successfully')", true);
+                        ScriptManager.RegisterClientScriptBlock(this, typeof(Page), this.UniqueID, "alert('Updated Successfully')", true);
                     else
                     {
                         imgAlert.Visible = true;
@@ -857,21 +857,21 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 grditset.Visible = true;
                 retvalgrdfrmrange = ((Label)grditset.Rows[rowid].FindControl("lbl_frmamnt")).Text;
                 txtfrmsecamnt.Text = retvalgrdfrmrange;
-                this.ViewState["frmamnt"] = Convert.ToString(retvalgrdfrmrange);
+                this.ViewState["frmamnt"] = retvalgrdfrmrange;
                 retvalgrdtortrange = ((Label)grditset.Rows[rowid].FindControl("lbl_toamnt")).Text;
-                txttosecamnt.Text = Convert.ToString(retvalgrdtortrange);
-                this.ViewState["toamnt"] = Convert.ToString(retvalgrdtortrange);
+                txttosecamnt.Text = retvalgrdtortrange;
+                this.ViewState["toamnt"] = retvalgrdtortrange;
                 retvalgrdmode = ((Label)grditset.Rows[rowid].FindControl("lbl_itmode")).Text;
                 ddlamntorpersec.SelectedIndex = ddlamntorpersec.Items.IndexOf(ddlamntorpersec.Items.FindByText(retvalgrdmode));
                 retvalgrdamntorper = ((Label)grditset.Rows[rowid].FindControl("lbl_itamntorper")).Text;
-                txtuptosec.Text = Convert.ToString(retvalgrdamntorper);
+                txtuptosec.Text = retvalgrdamntorper;
                 retvalgenger = ((Label)grditset.Rows[rowid].FindControl("lbl_gender")).Text;
                 ddlgender.SelectedIndex = ddlgender.Items.IndexOf(ddlgender.Items.FindByText(retvalgenger));
                 retvalgrditCal = ((Label)grditset.Rows[rowid].FindControl("lbl_itCalPk")).Text;
                 // Filling the key box switches the next add click into the update branch of
                 // btnadditset_click.
                 txtItCalPk.Text = retvalgrditCal;
-                this.ViewState["itCalPk"] = Convert.ToString(retvalgrditCal);
+                this.ViewState["itCalPk"] = retvalgrditCal;
                 grditset.Rows[rowid].BackColor = Color.LightGreen;
             }
         }

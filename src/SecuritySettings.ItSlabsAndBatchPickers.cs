@@ -68,7 +68,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                         for (int i = 0; i < dttemp.Rows.Count; i++)
                         {
                             // Ranges are compared within the chosen gender, as btnadditset does.
-                            if (Convert.ToString(dttemp.Rows[i]["gender"]).Trim() != Convert.ToString(ddlgender.SelectedItem.Text).Trim()) continue;
+                            if (Convert.ToString(dttemp.Rows[i]["gender"]).Trim() != ddlgender.SelectedItem.Text.Trim()) continue;
                             drow = dtvalue.NewRow();
                             // Serial numbers are renumbered from 1. The other columns are copied
                             // by position starting at index 1, so dtitset must keep from amount,
@@ -88,8 +88,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                         {
                             for (int col = 0; col < dtvalue.Columns.Count; col++)
                             {
-                                frmamnt = Convert.ToString(Convert.ToString(dtvalue.Rows[row][1]).Trim());
-                                toamnt = Convert.ToString(Convert.ToString(dtvalue.Rows[row][2]).Trim());
+                                frmamnt = Convert.ToString(dtvalue.Rows[row][1]).Trim();
+                                toamnt = Convert.ToString(dtvalue.Rows[row][2]).Trim();
                                 // Rejects the new range when it lies inside a stored range or
                                 // overlaps one. Shared end points count as overlap. With a stored
                                 // 0–250000, a new 200000–300000 is rejected (200000 <= 250000 and
@@ -139,15 +139,15 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     string pkno = Convert.ToString(ViewState["frmamnt"]);
                     string totamnt = Convert.ToString(ViewState["toamnt"]);
                     string itCalPKno = Convert.ToString(ViewState["itCalPk"]);
-                    string ModeorAmnt = Convert.ToString(ddlamntorpersec.SelectedItem.Text);
+                    string ModeorAmnt = ddlamntorpersec.SelectedItem.Text;
                     string amntvalue;
                     if (ModeorAmnt.Trim() == "Amount")
                     {
-                        amntvalue = Convert.ToString(txtuptosec.Text);
+                        amntvalue = txtuptosec.Text;
                     }
                     else
                     {
-                        amntvalue = Convert.ToString(txtuptosec.Text) + "%";
+                        amntvalue = txtuptosec.Text + "%";
                     }
                     divgrditset.Visible = true;
                     grditset.Visible = true;
@@ -166,7 +166,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                         {
                             for (int i = 0; i < dttemp.Rows.Count; i++)
                             {
-                                if (Convert.ToString(dttemp.Rows[i]["gender"]).Trim() != Convert.ToString(ddlgender.SelectedItem.Text).Trim()) continue;
+                                if (Convert.ToString(dttemp.Rows[i]["gender"]).Trim() != ddlgender.SelectedItem.Text.Trim()) continue;
                                 drow = dtvalue.NewRow();
                                 drow[0] = Convert.ToString(i + 1);
                                 for (int j = 1; j < dtvalue.Columns.Count; j++)
@@ -183,7 +183,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                                 // The row under edit is found by matching its from amount text to
                                 // ViewState["frmamnt"] after trimming. The text must match
                                 // exactly, so "100" and "100.00" are different rows here.
-                                if (Convert.ToString(dtvalue.Rows[row][1]).Trim() == Convert.ToString(pkno).Trim())
+                                if (Convert.ToString(dtvalue.Rows[row][1]).Trim() == pkno.Trim())
                                 {
                                     dtvalue.Rows.Remove(dtvalue.Rows[row]);
                                 }
@@ -195,8 +195,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                             {
                                 for (int col = 0; col < dtvalue.Columns.Count; col++)
                                 {
-                                    frmamnt = Convert.ToString(Convert.ToString(dtvalue.Rows[row][1]).Trim());
-                                    toamnt = Convert.ToString(Convert.ToString(dtvalue.Rows[row][2]).Trim());
+                                    frmamnt = Convert.ToString(dtvalue.Rows[row][1]).Trim();
+                                    toamnt = Convert.ToString(dtvalue.Rows[row][2]).Trim();
                                     // Same overlap rule as for a new entry, checked against every
                                     // remaining row except the one being edited. Moving an edited
                                     // slab onto a neighbour's end point is also rejected.
@@ -277,11 +277,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     Label lblamntPer = (Label)grditset.Rows[i].FindControl("lbl_itamntorper");
                     Label lblgender = (Label)grditset.Rows[i].FindControl("lbl_gender");
                     Label lblitCalPkno = (Label)grditset.Rows[i].FindControl("lbl_itCalPk");
-                    frmamnt = Convert.ToString(lblfrmamnt.Text);
-                    toamnt = Convert.ToString(lbltoamnt.Text);
-                    mode = Convert.ToString(lblmode.Text);
-                    gender = Convert.ToString(lblgender.Text);
-                    update = Convert.ToString(lblitCalPkno.Text);
+                    frmamnt = lblfrmamnt.Text;
+                    toamnt = lbltoamnt.Text;
+                    mode = lblmode.Text;
+                    gender = lblgender.Text;
+                    update = lblitCalPkno.Text;
                     // Mode is stored as '0' for Amount and '1' otherwise. bindgrditset reads back
                     // a Mode of "False" as Amount, so 0 must stay paired with Amount.
                     if (mode == "Amount")
@@ -292,7 +292,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     {
                         modesave = "1";
                     }
-                    amntorPer = Convert.ToString(lblamntPer.Text);
+                    amntorPer = lblamntPer.Text;
                     // The grid shows percentages with a trailing "%" (see bindgrditset). Only the
                     // number is stored: "12.5%" becomes "12.5".
                     if (amntorPer.Contains("%"))
@@ -356,11 +356,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             // 1, so month 4 selects index 3. The month lists must run from January in order.
             from = Convert.ToString(Convert.ToInt32(arr1[0]));
             ddlfrmmon.SelectedIndex = Convert.ToInt32(from) - 1;
-            ddlfrmyear.SelectedIndex = ddlfrmyear.Items.IndexOf(ddlfrmyear.Items.FindByText(Convert.ToString(arr1[1])));
+            ddlfrmyear.SelectedIndex = ddlfrmyear.Items.IndexOf(ddlfrmyear.Items.FindByText(arr1[1]));
             string to;
             to = Convert.ToString(Convert.ToInt32(arr2[0]));
             ddltomon.SelectedIndex = Convert.ToInt32(to) - 1;
-            ddltoyear.SelectedIndex = ddltoyear.Items.IndexOf(ddltoyear.Items.FindByText(Convert.ToString(arr2[1])));
+            ddltoyear.SelectedIndex = ddltoyear.Items.IndexOf(ddltoyear.Items.FindByText(arr2[1]));
         }
     }
     /// <summary>
@@ -504,7 +504,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             dtset.Columns.Add("itamntorper");
             dtset.Columns.Add("gender");
             dtset.Columns.Add("itCalculationPK");
-            string sellgender = Convert.ToString(ddlgender.SelectedItem.Text);
+            string sellgender = ddlgender.SelectedItem.Text;
             string selQ = "select * from HR_ITCalculationSettings where collegeCode='" + EscapeSqlValue(ddlcollege.SelectedValue) + "' order by FromRange";
             ds.Clear();
             ds = d2.select_method_wo_parameter(selQ, "Text");
@@ -530,7 +530,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                         {
                             amntorper = "Percent";
                         }
-                        dr["itmode"] = Convert.ToString(amntorper);
+                        dr["itmode"] = amntorper;
                         if (amntorper.Trim() == "Amount")
                         {
                             amount = Convert.ToString(ds.Tables[0].Rows[row]["Amount"]);
@@ -539,7 +539,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                         {
                             amount = Convert.ToString(ds.Tables[0].Rows[row]["Amount"]) + "%";
                         }
-                        dr["itamntorper"] = Convert.ToString(amount);
+                        dr["itamntorper"] = amount;
                         dr["gender"] = Convert.ToString(ds.Tables[0].Rows[row]["sex"]);
                         dr["itCalculationPK"] = Convert.ToString(ds.Tables[0].Rows[row]["ITCalculationPK"]);
                         dtset.Rows.Add(dr);
@@ -582,7 +582,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         {
             if (ddluser.Items[i].Selected == true)
             {
-                selected_userid = Convert.ToString(ddluser.Items[i].Text);
+                selected_userid = ddluser.Items[i].Text;
                 // User codes must fit in Int16 (-32768 to 32767). Convert.ToInt16 throws
                 // otherwise, and this handler has no catch.
                 selected_usercode = Convert.ToInt16(ddluser.Items[i].Value);
@@ -621,7 +621,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     {
                         gethrsetval = "3";
                     }
-                    string mastercritno = Convert.ToString(ddl_genderset.SelectedItem.Value);
+                    string mastercritno = ddl_genderset.SelectedItem.Value;
                     string sqlstr;
                     // The if-exists keeps one co_mastervalues row per setting name, criteria
                     // value, user and college. Saving again overwrites mastervalue instead of
@@ -643,12 +643,12 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         {
             if (ddluser.Items[i].Selected == true)
             {
-                selected_userid = Convert.ToString(ddluser.Items[i].Text);
+                selected_userid = ddluser.Items[i].Text;
                 selected_usercode = Convert.ToInt16(ddluser.Items[i].Value);
                 if (ddl_genderset.Items.Count > 0)
                 {
-                    string selqry = " select mastervalue from co_mastervalues where MasterCriteriaValue1='Online_Application_Gender_Settings' and MasterCriteria='" + EscapeSqlValue(Convert.ToString(ddl_genderset.SelectedItem.Value)) + "' and mastercriteria1='" + selected_usercode + "' and collegecode='" + EscapeSqlValue(ddlcollege.SelectedItem.Value) + "'";
-                    gethrsetval = Convert.ToString(d2.GetFunctionv(selqry));
+                    string selqry = " select mastervalue from co_mastervalues where MasterCriteriaValue1='Online_Application_Gender_Settings' and MasterCriteria='" + EscapeSqlValue(ddl_genderset.SelectedItem.Value) + "' and mastercriteria1='" + selected_usercode + "' and collegecode='" + EscapeSqlValue(ddlcollege.SelectedItem.Value) + "'";
+                    gethrsetval = d2.GetFunctionv(selqry);
                     // The selection is cleared first so that ticks from the previously shown user
                     // or criteria do not carry over.
                     rdb_genderset.ClearSelection();
@@ -783,13 +783,13 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             {
                 if (batchvalue == "")
                 {
-                    batchvalue = Convert.ToString(cbl_batch.Items[i].Text);
+                    batchvalue = cbl_batch.Items[i].Text;
                 }
                 else
                 {
                     // Items are joined with "','" so the result can sit inside a quoted IN list:
                     // "2019','2020".
-                    batchvalue = batchvalue + "','" + Convert.ToString(cbl_batch.Items[i].Text);
+                    batchvalue = batchvalue + "','" + cbl_batch.Items[i].Text;
                 }
             }
             string degreeval = "";
@@ -797,11 +797,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             {
                 if (degreeval == "")
                 {
-                    degreeval = Convert.ToString(cbl_degree.Items[i].Value);
+                    degreeval = cbl_degree.Items[i].Value;
                 }
                 else
                 {
-                    degreeval = degreeval + "," + Convert.ToString(cbl_degree.Items[i].Value);
+                    degreeval = degreeval + "," + cbl_degree.Items[i].Value;
                 }
             }
             // An absent usercode session entry converts to "".
@@ -916,11 +916,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             {
                 if (batchvalue == "")
                 {
-                    batchvalue = Convert.ToString(cblreadmbatch.Items[i].Text);
+                    batchvalue = cblreadmbatch.Items[i].Text;
                 }
                 else
                 {
-                    batchvalue = batchvalue + "','" + Convert.ToString(cblreadmbatch.Items[i].Text);
+                    batchvalue = batchvalue + "','" + cblreadmbatch.Items[i].Text;
                 }
             }
             string degreeval = "";
@@ -928,11 +928,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             {
                 if (degreeval == "")
                 {
-                    degreeval = Convert.ToString(cblreadmdegree.Items[i].Value);
+                    degreeval = cblreadmdegree.Items[i].Value;
                 }
                 else
                 {
-                    degreeval = degreeval + "," + Convert.ToString(cblreadmdegree.Items[i].Value);
+                    degreeval = degreeval + "," + cblreadmdegree.Items[i].Value;
                 }
             }
             string usercode = Convert.ToString(Session["usercode"]);

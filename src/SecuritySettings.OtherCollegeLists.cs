@@ -92,7 +92,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 // Each selected header value has its quotes doubled and the values are joined with
                 // "','", so the outer quotes in the query close the list: headers 4 and 9 give
                 // HeaderFK in ('4','9').
-                string headsel = string.Join("','", GetSelectedItemsValueList(chkl_headOt).Select(v => Convert.ToString(v).Replace("'", "''")));
+                string headsel = string.Join("','", GetSelectedItemsValueList(chkl_headOt).Select(v => v.Replace("'", "''")));
                 // This reads the header selections, so ledgers must load after the header list
                 // holds the intended selection.
                 string strlegHd = "select LedgerPK,LedgerName  from FM_LedgerMaster where HeaderFK in ('" + headsel + "') and CollegeCode='" + otcol.Replace("'", "''") + "'";
@@ -261,11 +261,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                     // selection gives an empty string.
                     if (stbSelected.Length == 0)
                     {
-                        stbSelected.Append(Convert.ToString(cblSelected.Items[i].Value));
+                        stbSelected.Append(cblSelected.Items[i].Value);
                     }
                     else
                     {
-                        stbSelected.Append("," + Convert.ToString(cblSelected.Items[i].Value));
+                        stbSelected.Append("," + cblSelected.Items[i].Value);
                     }
                 }
             }
@@ -292,13 +292,13 @@ public partial class SecuritySettings : System.Web.UI.Page
                 {
                     if (stbSelected.Length == 0)
                     {
-                        stbSelected.Append(Convert.ToString(cblSelected.Items[i].Value));
+                        stbSelected.Append(cblSelected.Items[i].Value);
                     }
                     else
                     {
                         // The values are joined with "','" and the caller supplies the outer
                         // quotes, e.g. 3 and 7 give 3','7, which becomes ('3','7') in a query.
-                        stbSelected.Append("','" + Convert.ToString(cblSelected.Items[i].Value));
+                        stbSelected.Append("','" + cblSelected.Items[i].Value);
                     }
                 }
             }
@@ -324,13 +324,13 @@ public partial class SecuritySettings : System.Web.UI.Page
                 {
                     if (stbSelected.Length == 0)
                     {
-                        stbSelected.Append(Convert.ToString(cblSelected.Items[i].Text));
+                        stbSelected.Append(cblSelected.Items[i].Text);
                     }
                     else
                     {
                         // Texts are joined the same way as values, with "','" between them and no
                         // outer quotes.
-                        stbSelected.Append("','" + Convert.ToString(cblSelected.Items[i].Text));
+                        stbSelected.Append("','" + cblSelected.Items[i].Text);
                     }
                 }
             }

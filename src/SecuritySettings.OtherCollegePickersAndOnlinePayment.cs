@@ -62,7 +62,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         string collegecode = string.Empty;
         if (ddl_otColleges.Items.Count > 0)
         {
-            collegecode = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+            collegecode = ddl_otColleges.SelectedItem.Value;
         }
         CallCheckboxChange(cbObatch, cblObatch, txtObatch, "Batch", "--Select--");
 
@@ -73,7 +73,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         string collegecode = string.Empty;
         if (ddl_otColleges.Items.Count > 0)
         {
-            collegecode = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+            collegecode = ddl_otColleges.SelectedItem.Value;
         }
         CallCheckboxListChange(cbObatch, cblObatch, txtObatch, "Batch", "--Select--");
     }
@@ -111,7 +111,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         string collegecode = string.Empty;
         if (ddl_otColleges.Items.Count > 0)
         {
-            collegecode = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+            collegecode = ddl_otColleges.SelectedItem.Value;
         }
         CallCheckboxChange(cbOdegree, cblOdegree, txtOdegree, "Degree", "--Select--");
         binddeptO(collegecode);
@@ -123,7 +123,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         string collegecode = string.Empty;
         if (ddl_otColleges.Items.Count > 0)
         {
-            collegecode = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+            collegecode = ddl_otColleges.SelectedItem.Value;
         }
         CallCheckboxListChange(cbOdegree, cblOdegree, txtOdegree, "Degree", "--Select--");
         binddeptO(collegecode);
@@ -145,11 +145,11 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 if (branchbatch == "")
                 {
-                    branchbatch = Convert.ToString(cblObatch.Items[batchcount].Text);
+                    branchbatch = cblObatch.Items[batchcount].Text;
                 }
                 else
                 {
-                    branchbatch = branchbatch + "','" + Convert.ToString(cblObatch.Items[batchcount].Text);
+                    branchbatch = branchbatch + "','" + cblObatch.Items[batchcount].Text;
                 }
 
             }
@@ -158,11 +158,11 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 if (selectquery == "")
                 {
-                    selectquery = Convert.ToString(cblOdegree.Items[course].Value);
+                    selectquery = cblOdegree.Items[course].Value;
                 }
                 else
                 {
-                    selectquery = selectquery + "," + Convert.ToString(cblOdegree.Items[course].Value);
+                    selectquery = selectquery + "," + cblOdegree.Items[course].Value;
                 }
             }
             string usercode = Convert.ToString(Session["usercode"]);
@@ -231,7 +231,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         string collegecode = string.Empty;
         if (ddl_otColleges.Items.Count > 0)
         {
-            collegecode = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+            collegecode = ddl_otColleges.SelectedItem.Value;
         }
         CallCheckboxChange(cbORbatch, cblORbatch, txtORbatch, "Batch", "--Select--");
     }
@@ -241,7 +241,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         string collegecode = string.Empty;
         if (ddl_otColleges.Items.Count > 0)
         {
-            collegecode = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+            collegecode = ddl_otColleges.SelectedItem.Value;
         }
         CallCheckboxListChange(cbORbatch, cblORbatch, txtORbatch, "Batch", "--Select--");
     }
@@ -280,7 +280,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         string collegecode = string.Empty;
         if (ddl_otColleges.Items.Count > 0)
         {
-            collegecode = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+            collegecode = ddl_otColleges.SelectedItem.Value;
         }
         CallCheckboxChange(cbORdegree, cblORdegree, txtORdegree, "Degree", "--Select--");
         binddeptRO(collegecode);
@@ -291,7 +291,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         string collegecode = string.Empty;
         if (ddl_otColleges.Items.Count > 0)
         {
-            collegecode = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+            collegecode = ddl_otColleges.SelectedItem.Value;
         }
         CallCheckboxListChange(cbORdegree, cblORdegree, txtORdegree, "Degree", "--Select--");
         binddeptRO(collegecode);
@@ -313,11 +313,11 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 if (branchbatch == "")
                 {
-                    branchbatch = Convert.ToString(cblORbatch.Items[batchcount].Text);
+                    branchbatch = cblORbatch.Items[batchcount].Text;
                 }
                 else
                 {
-                    branchbatch = branchbatch + "','" + Convert.ToString(cblORbatch.Items[batchcount].Text);
+                    branchbatch = branchbatch + "','" + cblORbatch.Items[batchcount].Text;
                 }
             }
             string selectquery = "";
@@ -325,11 +325,11 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 if (selectquery == "")
                 {
-                    selectquery = Convert.ToString(cblORdegree.Items[course].Value);
+                    selectquery = cblORdegree.Items[course].Value;
                 }
                 else
                 {
-                    selectquery = selectquery + "," + Convert.ToString(cblORdegree.Items[course].Value);
+                    selectquery = selectquery + "," + cblORdegree.Items[course].Value;
                 }
             }
             string usercode = Convert.ToString(Session["usercode"]);
@@ -443,7 +443,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             bool saveFlag = false;
-            string finYear = Convert.ToString(ddlfinOnline.SelectedValue);
+            string finYear = ddlfinOnline.SelectedValue;
             string collegecode = (ddlcollege.Items.Count > 0) ? ddlcollege.SelectedValue : "13";
             if (!string.IsNullOrEmpty(finYear))
             {
@@ -452,12 +452,12 @@ public partial class SecuritySettings : System.Web.UI.Page
                 {
                     if (cblhdOnline.Items[h].Selected)
                     {
-                        string header = Convert.ToString(cblhdOnline.Items[h].Value);
+                        string header = cblhdOnline.Items[h].Value;
                         for (int l = 0; l < cbledgOnline.Items.Count; l++)
                         {
                             if (cbledgOnline.Items[l].Selected)
                             {
-                                string ledgerPK = Convert.ToString(cbledgOnline.Items[l].Value);
+                                string ledgerPK = cbledgOnline.Items[l].Value;
                                 header = Convert.ToString(hatHeader[ledgerPK]);
                                 string onlinequ = " if exists(select * from tbl_OnlineSettings where onlineSetting_CollegeCode='" + collegecode + "' and onlineSetting_FinYearFk='" + finYear + "' and onlineSetting_HeaderFK='" + header + "' and onlineSetting_LedgerFK='" + ledgerPK + "') delete from  tbl_OnlineSettings where onlineSetting_CollegeCode='" + collegecode + "' and onlineSetting_FinYearFk='" + finYear + "' and onlineSetting_HeaderFK='" + header + "' and onlineSetting_LedgerFK='" + ledgerPK + "' insert into tbl_OnlineSettings(onlineSetting_FinYearFk,onlineSetting_HeaderFK,onlineSetting_LedgerFK,onlineSetting_CollegeCode) values('" + finYear + "','" + header + "','" + ledgerPK + "','" + collegecode + "')";
                                 d2.update_method_wo_parameter(onlinequ, "Text");
@@ -711,9 +711,9 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             bool saveFlag = false;
             string strType = GetSelectedItemsValueAsString(cbl_FianceTypeCOE);
-            string finYear = ddl_FinanceYearCOE.SelectedValue.ToString().Trim();
-            string headerPK = ddl_FinanceHeaderCOE.SelectedValue.ToString().Trim();
-            string ledgerPK = ddl_FinanceLedgerCOE.SelectedValue.ToString().Trim();
+            string finYear = ddl_FinanceYearCOE.SelectedValue.Trim();
+            string headerPK = ddl_FinanceHeaderCOE.SelectedValue.Trim();
+            string ledgerPK = ddl_FinanceLedgerCOE.SelectedValue.Trim();
             string collegecode = (ddlcollege.Items.Count > 0) ? ddlcollege.SelectedValue : "13";
 
             int sqlresult = 0;
@@ -768,7 +768,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string columnfield = string.Empty;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = Convert.ToString(ddlcollege.SelectedValue).Trim();
+                collegecode = ddlcollege.SelectedValue.Trim();
                 if (!string.IsNullOrEmpty(collegecode))
                 {
                     columnfield = " and dg.college_code in (" + collegecode + ")";
@@ -823,7 +823,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string columnfield = string.Empty;
             if (ddlcollege.Items.Count > 0)
             {
-                collegecode = Convert.ToString(ddlcollege.SelectedValue).Trim();
+                collegecode = ddlcollege.SelectedValue.Trim();
                 if (!string.IsNullOrEmpty(collegecode))
                 {
                     columnfield = " and dg.college_code in (" + collegecode + ")";
@@ -834,7 +834,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string cmdexamyr = string.Empty;
             if (ddlRevalExamYear.Items.Count > 0)
             {
-                year = Convert.ToString(ddlRevalExamYear.SelectedValue).Trim();
+                year = ddlRevalExamYear.SelectedValue.Trim();
                 if (!string.IsNullOrEmpty(year))
                 {
                     cmdexamyr = " and Exam_year in (" + year + ")";

@@ -38,7 +38,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 usr_FinYearPri = Convert.ToString(ds.Tables[0].Rows[row]["FinYearFK"]);
                                 for (int yr = 0; yr < chkl_finOt.Items.Count; yr++)
                                 {
-                                    opt_FinYearNo = Convert.ToString(chkl_finOt.Items[yr].Value);
+                                    opt_FinYearNo = chkl_finOt.Items[yr].Value;
                                     if (opt_FinYearNo == usr_FinYearPri)
                                     {
                                         chkl_finOt.Items[yr].Selected = true;
@@ -75,7 +75,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 headerPri = Convert.ToString(ds.Tables[0].Rows[row]["HeaderFK"]);
                                 for (int yr = 0; yr < chkl_headOt.Items.Count; yr++)
                                 {
-                                    opt_headerNo = Convert.ToString(chkl_headOt.Items[yr].Value);
+                                    opt_headerNo = chkl_headOt.Items[yr].Value;
                                     if (opt_headerNo == headerPri)
                                     {
                                         chkl_headOt.Items[yr].Selected = true;
@@ -102,7 +102,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 int hhg = 0;
                                 for (int ik = 0; ik < chkl_ledgOt.Items.Count; ik++)
                                 {
-                                    string ledval = chkl_ledgOt.Items[ik].Value.ToString();
+                                    string ledval = chkl_ledgOt.Items[ik].Value;
                                     string headfk = d2.GetFunction("select HeaderFK from FM_LedgerMaster where LedgerPK='" + ledval + "' ");
                                     string chkledgmay = d2.GetFunction("select * from FS_LedgerPrivilage where UserCode='" + selected_usercode + "'  and CollegeCode='" + coll_Code + "'  and LedgerFK='" + ledval + "' and headerfk='" + headfk + "'").Trim();
                                     if (chkledgmay == "" || chkledgmay == "0")
@@ -134,14 +134,14 @@ public partial class SecuritySettings : System.Web.UI.Page
 
                         #region Transport Ledger
                         string SetQuery = " select LinkValue from New_InsSettings where LinkName='TransportLedgerValue'  and user_code ='" + selected_usercode + "' and college_code ='" + coll_Code + "'";
-                        string strvalue = Convert.ToString(d2.GetFunction(SetQuery));
+                        string strvalue = d2.GetFunction(SetQuery);
                         if (strvalue != "0")
                         {
                             if (ddl_otTransHeader.Items.Count > 0)
                             {
                                 for (int sd = 0; sd < ddl_otTransHeader.Items.Count; sd++)
                                 {
-                                    if (Convert.ToString(ddl_otTransHeader.Items[sd].Value) == strvalue.Split(',')[0])
+                                    if (ddl_otTransHeader.Items[sd].Value == strvalue.Split(',')[0])
                                         ddl_otTransHeader.SelectedIndex = sd;
                                 }
                                 loadTransportLedgerot();
@@ -149,7 +149,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 {
                                     for (int row = 0; row < ddl_otTransLedger.Items.Count; row++)
                                     {
-                                        if (Convert.ToString(ddl_otTransLedger.Items[row].Value) == strvalue.Split(',')[1])
+                                        if (ddl_otTransLedger.Items[row].Value == strvalue.Split(',')[1])
                                             ddl_otTransLedger.SelectedIndex = row;
                                     }
                                 }
@@ -159,14 +159,14 @@ public partial class SecuritySettings : System.Web.UI.Page
 
                         #region Journal Fee Ledger
                         string SetQuery1 = " select LinkValue from New_InsSettings where LinkName='JournalFessSettings'  and user_code ='" + selected_usercode + "' and college_code ='" + coll_Code + "'";
-                        string strvalue1 = Convert.ToString(d2.GetFunction(SetQuery1));
+                        string strvalue1 = d2.GetFunction(SetQuery1);
                         if (strvalue1 != "0")
                         {
                             if (ddlOtherJrHed.Items.Count > 0)
                             {
                                 for (int sd = 0; sd < ddlOtherJrHed.Items.Count; sd++)
                                 {
-                                    if (Convert.ToString(ddlOtherJrHed.Items[sd].Value) == strvalue1.Split(',')[0])
+                                    if (ddlOtherJrHed.Items[sd].Value == strvalue1.Split(',')[0])
                                         ddlOtherJrHed.SelectedIndex = sd;
                                 }
                                 loadOtherJrLed();
@@ -174,7 +174,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 {
                                     for (int row = 0; row < ddlOtherJrLed.Items.Count; row++)
                                     {
-                                        if (Convert.ToString(ddlOtherJrLed.Items[row].Value) == strvalue1.Split(',')[1])
+                                        if (ddlOtherJrLed.Items[row].Value == strvalue1.Split(',')[1])
                                             ddlOtherJrLed.SelectedIndex = row;
                                     }
                                 }
@@ -186,7 +186,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                         string strvalue2 = string.Empty;
                         cbl_transferrefund.ClearSelection();
                         SetQuery = " select LinkValue from New_InsSettings where LinkName='Transfer and Refund Settings'  and user_code ='" + selected_usercode + "' and college_code ='" + coll_Code + "'";
-                        strvalue = Convert.ToString(d2.GetFunction(SetQuery));
+                        strvalue = d2.GetFunction(SetQuery);
                         if (strvalue.Contains("1"))
                         {
                             cbl_transferrefund.Items[0].Selected = true;
@@ -239,26 +239,26 @@ public partial class SecuritySettings : System.Web.UI.Page
                         bindBtchO();
                         binddeptO(ddl_otColleges.SelectedItem.Value);
 
-                        Hashtable hatde = getDepartment(Convert.ToString(ddl_otColleges.SelectedItem.Value));
+                        Hashtable hatde = getDepartment(ddl_otColleges.SelectedItem.Value);
 
                         for (int row = 0; row < cblObatch.Items.Count; row++)
                         {
-                            string batchvalue = Convert.ToString(cblObatch.Items[row].Value);
+                            string batchvalue = cblObatch.Items[row].Value;
                             for (int row1 = 0; row1 < cblOdept.Items.Count; row1++)
                             {
-                                string deptvalue = Convert.ToString(cblOdept.Items[row1].Value);
+                                string deptvalue = cblOdept.Items[row1].Value;
 
                                 string SetnQry = batchvalue + "-" + deptvalue + "-FineLedgerValue";
 
                                 SetQuery = " select LinkValue from New_InsSettings where LinkName='" + SetnQry + "'  and user_code ='" + selected_usercode + "' and college_code ='" + ddl_otColleges.SelectedItem.Value + "'";
-                                strvalue2 = Convert.ToString(d2.GetFunction(SetQuery));
+                                strvalue2 = d2.GetFunction(SetQuery);
                                 if (strvalue2 != "0")
                                 {
                                     if (ddl_otFineHeader.Items.Count > 0)
                                     {
                                         for (int sd = 0; sd < ddl_otFineHeader.Items.Count; sd++)
                                         {
-                                            if (Convert.ToString(ddl_otFineHeader.Items[sd].Value) == strvalue2.Split('~')[2])
+                                            if (ddl_otFineHeader.Items[sd].Value == strvalue2.Split('~')[2])
                                                 ddl_otFineHeader.SelectedIndex = sd;
                                         }
 
@@ -267,7 +267,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                         {
                                             for (int stu = 0; stu < ddl_otFineLedger.Items.Count; stu++)
                                             {
-                                                if (Convert.ToString(ddl_otFineLedger.Items[stu].Value) == strvalue2.Split('~')[3])
+                                                if (ddl_otFineLedger.Items[stu].Value == strvalue2.Split('~')[3])
                                                 {
                                                     ddl_otFineLedger.SelectedIndex = stu;
 
@@ -293,7 +293,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                             {
                                 for (int odeg = 0; odeg < cblOdegree.Items.Count; odeg++)
                                 {
-                                    if (Convert.ToString(cblOdegree.Items[odeg].Value) == Convert.ToString(sturesetOdegree[odg]))
+                                    if (cblOdegree.Items[odeg].Value == Convert.ToString(sturesetOdegree[odg]))
                                     {
                                         cblOdegree.Items[odeg].Selected = true;
                                     }
@@ -309,26 +309,26 @@ public partial class SecuritySettings : System.Web.UI.Page
                         bindBtchRO();
                         binddeptRO(ddl_otColleges.SelectedItem.Value);
 
-                        Hashtable hatdereg = getDepartment(Convert.ToString(ddl_otColleges.SelectedItem.Value));
+                        Hashtable hatdereg = getDepartment(ddl_otColleges.SelectedItem.Value);
 
                         for (int row = 0; row < cblORbatch.Items.Count; row++)
                         {
-                            string batchvalue = Convert.ToString(cblORbatch.Items[row].Value);
+                            string batchvalue = cblORbatch.Items[row].Value;
                             for (int row1 = 0; row1 < cblORdept.Items.Count; row1++)
                             {
-                                string deptvalue = Convert.ToString(cblORdept.Items[row1].Value);
+                                string deptvalue = cblORdept.Items[row1].Value;
 
                                 string SetnQry = batchvalue + "-" + deptvalue + "-ReAdmissionFessSettings";
 
                                 SetQuery = " select LinkValue from New_InsSettings where LinkName='" + SetnQry + "'  and user_code ='" + selected_usercode + "' and college_code ='" + ddl_otColleges.SelectedItem.Value + "'";
-                                strvalue2 = Convert.ToString(d2.GetFunction(SetQuery));
+                                strvalue2 = d2.GetFunction(SetQuery);
                                 if (strvalue2 != "0")
                                 {
                                     if (ddlreadmhdsnd.Items.Count > 0)
                                     {
                                         for (int sd = 0; sd < ddlreadmhdsnd.Items.Count; sd++)
                                         {
-                                            if (Convert.ToString(ddlreadmhdsnd.Items[sd].Value) == strvalue2.Split('~')[2])
+                                            if (ddlreadmhdsnd.Items[sd].Value == strvalue2.Split('~')[2])
                                                 ddlreadmhdsnd.SelectedIndex = sd;
                                         }
 
@@ -337,7 +337,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                         {
                                             for (int stu = 0; stu < ddlreadmldsnd.Items.Count; stu++)
                                             {
-                                                if (Convert.ToString(ddlreadmldsnd.Items[stu].Value) == strvalue2.Split('~')[3])
+                                                if (ddlreadmldsnd.Items[stu].Value == strvalue2.Split('~')[3])
                                                 {
                                                     ddlreadmldsnd.SelectedIndex = stu;
 
@@ -363,7 +363,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                             {
                                 for (int odeg = 0; odeg < cblORdegree.Items.Count; odeg++)
                                 {
-                                    if (Convert.ToString(cblORdegree.Items[odeg].Value) == Convert.ToString(sturesetreg[odg]))
+                                    if (cblORdegree.Items[odeg].Value == Convert.ToString(sturesetreg[odg]))
                                     {
                                         cblORdegree.Items[odeg].Selected = true;
                                     }
@@ -406,7 +406,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                         cbRcptOtherO.Checked = false;
                         string rcptVal = string.Empty;
                         SetQuery = "select LinkValue from New_InsSettings where LinkName='FinanceReceiptTabRights' and user_code ='" + selected_usercode + "' and college_code ='" + coll_Code + "' ";
-                        rcptVal = Convert.ToString(d2.GetFunction(SetQuery));
+                        rcptVal = d2.GetFunction(SetQuery);
                         if (!string.IsNullOrEmpty(rcptVal) && rcptVal != "0")
                         {
                             string[] SpltVal = rcptVal.Split('$');
@@ -442,7 +442,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                         cbPayOtherO.Checked = false;
                         rcptVal = string.Empty;
                         SetQuery = "select LinkValue from New_InsSettings where LinkName='FinancePaymentTabRights' and user_code ='" + selected_usercode + "' and college_code ='" + coll_Code + "' ";
-                        rcptVal = Convert.ToString(d2.GetFunction(SetQuery));
+                        rcptVal = d2.GetFunction(SetQuery);
                         if (!string.IsNullOrEmpty(rcptVal) && rcptVal != "0")
                         {
                             string[] SpltVal = rcptVal.Split('$');
@@ -515,9 +515,9 @@ public partial class SecuritySettings : System.Web.UI.Page
             flat = FpSpread1.Sheets[0].RowCount - 2;
             if (rowCnt != 0)
             {
-                if (FpSpread1.Sheets[0].Cells[flat, 1].Text.ToString() != "" && FpSpread1.Sheets[0].Cells[flat, 0].Text.ToString() != "" && FpSpread1.Sheets[0].Cells[flat, 2].Text.ToString() != "")
+                if (FpSpread1.Sheets[0].Cells[flat, 1].Text != "" && FpSpread1.Sheets[0].Cells[flat, 0].Text != "" && FpSpread1.Sheets[0].Cells[flat, 2].Text != "")
                 {
-                    double beforeval = Convert.ToDouble(FpSpread1.Sheets[0].Cells[flat, 1].Text.ToString());
+                    double beforeval = Convert.ToDouble(FpSpread1.Sheets[0].Cells[flat, 1].Text);
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 1, 0].CellType = mark;
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 1, 0].Text = Convert.ToString(beforeval + 0.01);
                 }
@@ -537,7 +537,7 @@ public partial class SecuritySettings : System.Web.UI.Page
 
             if (ddlBatchYear.Items.Count > 0)
             {
-                string getVal = Convert.ToString(ddlBatchYear.SelectedValue).Trim();
+                string getVal = ddlBatchYear.SelectedValue.Trim();
                 if (!string.IsNullOrEmpty(getVal) && getVal.Trim().ToLower() != "-1" && getVal.Trim().ToLower() != "0" && getVal.Trim().ToLower() != "all" && getVal.Trim().ToLower() != "--select--")
                 {
                     FpSpread1.Sheets[0].Columns[4].Visible = true;
@@ -567,7 +567,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 dsbindv.Dispose();
                 dsbindv.Reset();
-                string qur2 = "select * from coe_classification_allpass where college_code=" + ddlcollege.SelectedItem.Value.ToString() + " and edu_level='" + drp_edu.SelectedItem.Text.ToString() + "'";
+                string qur2 = "select * from coe_classification_allpass where college_code=" + ddlcollege.SelectedItem.Value + " and edu_level='" + drp_edu.SelectedItem.Text + "'";
                 dsbindv = dasri.select_method(qur2, ht, "");
                 if (dsbindv != null && dsbindv.Tables[0].Rows.Count > 0)
                 {
@@ -595,11 +595,11 @@ public partial class SecuritySettings : System.Web.UI.Page
 
             if (ddlcollege.Items.Count > 0)
             {
-                clgcode = " and r.college_code='" + Convert.ToString(ddlcollege.SelectedValue).Trim() + "'";
+                clgcode = " and r.college_code='" + ddlcollege.SelectedValue.Trim() + "'";
             }
             if (drp_edulevel.Items.Count > 0)
             {
-                string getEdu = Convert.ToString(drp_edulevel.SelectedValue).Trim();
+                string getEdu = drp_edulevel.SelectedValue.Trim();
                 if (!string.IsNullOrEmpty(getEdu))
                 {
                     edu_Level = " and c.Edu_Level='" + getEdu + "'";
@@ -647,7 +647,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string getBatchData = string.Empty;
             if (ddlBatchYear.Items.Count > 0)
             {
-                string getBtch = Convert.ToString(ddlBatchYear.SelectedValue).Trim();
+                string getBtch = ddlBatchYear.SelectedValue.Trim();
                 if (!string.IsNullOrEmpty(getBtch) && getBtch.Trim().ToLower() != "-1" && getBtch.Trim().ToLower() != "0" && getBtch.Trim().ToLower() != "all" && getBtch.Trim().ToLower() != "--select--")
                 {
                     FpSpread1.Sheets[0].Columns[4].Visible = true;
@@ -657,7 +657,7 @@ public partial class SecuritySettings : System.Web.UI.Page
 
             dsbindv.Dispose();
             dsbindv.Reset();
-            string qur1 = "select frompoint,topoint,classification,grade,LTRIM(RTRIM(ISNULL(batch_year,''))) as Batch_year from coe_classification where collegecode='" + ddlcollege.SelectedItem.Value.ToString() + "' and edu_level='" + drp_edulevel.SelectedItem.ToString() + "' " + getBatchData + "";
+            string qur1 = "select frompoint,topoint,classification,grade,LTRIM(RTRIM(ISNULL(batch_year,''))) as Batch_year from coe_classification where collegecode='" + ddlcollege.SelectedItem.Value + "' and edu_level='" + drp_edulevel.SelectedItem.ToString() + "' " + getBatchData + "";
             dsbindv = dasri.select_method_wo_parameter(qur1, "");
             if (dsbindv.Tables.Count > 0 && dsbindv.Tables[0].Rows.Count > 0)
             {
@@ -693,7 +693,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string getBatchData = string.Empty;
             if (ddlBatchYear.Items.Count > 0)
             {
-                string getBtch = Convert.ToString(ddlBatchYear.SelectedValue).Trim();
+                string getBtch = ddlBatchYear.SelectedValue.Trim();
                 if (!string.IsNullOrEmpty(getBtch) && getBtch.Trim().ToLower() != "-1" && getBtch.Trim().ToLower() != "0" && getBtch.Trim().ToLower() != "all" && getBtch.Trim().ToLower() != "--select--")
                 {
                     FpSpread1.Sheets[0].Columns[4].Visible = true;
@@ -703,7 +703,7 @@ public partial class SecuritySettings : System.Web.UI.Page
 
             dsbindv.Dispose();
             dsbindv.Reset();
-            string qur1 = "select frompoint,topoint,classification,grade,LTRIM(RTRIM(ISNULL(batch_year,''))) as Batch_year from coe_classification where collegecode='" + ddlcollege.SelectedItem.Value.ToString() + "' and edu_level='" + drp_edulevel.SelectedItem.ToString() + "' " + getBatchData + "";
+            string qur1 = "select frompoint,topoint,classification,grade,LTRIM(RTRIM(ISNULL(batch_year,''))) as Batch_year from coe_classification where collegecode='" + ddlcollege.SelectedItem.Value + "' and edu_level='" + drp_edulevel.SelectedItem.ToString() + "' " + getBatchData + "";
             dsbindv = dasri.select_method_wo_parameter(qur1, "");
             if (dsbindv.Tables.Count > 0 && dsbindv.Tables[0].Rows.Count > 0)
             {

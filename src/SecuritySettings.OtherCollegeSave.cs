@@ -69,7 +69,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 // Items with an empty value are skipped.
                                 for (int finYear = 0; finYear < chkl_finOt.Items.Count; finYear++)
                                 {
-                                    yearcode = EscapeQuote(Convert.ToString(chkl_finOt.Items[finYear].Value));
+                                    yearcode = EscapeQuote(chkl_finOt.Items[finYear].Value);
                                     if (yearcode != "")
                                     {
                                         if (chkl_finOt.Items[finYear].Selected == true)
@@ -93,7 +93,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 // the header rows.
                                 for (int head = 0; head < chkl_headOt.Items.Count; head++)
                                 {
-                                    headCode = EscapeQuote(Convert.ToString(chkl_headOt.Items[head].Value));
+                                    headCode = EscapeQuote(chkl_headOt.Items[head].Value);
                                     if (headCode != "")
                                     {
                                         if (chkl_headOt.Items[head].Selected == true)
@@ -116,11 +116,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 string ledgCode = string.Empty;
                                 for (int ledg = 0; ledg < chkl_ledgOt.Items.Count; ledg++)
                                 {
-                                    ledgCode = EscapeQuote(Convert.ToString(chkl_ledgOt.Items[ledg].Value));
+                                    ledgCode = EscapeQuote(chkl_ledgOt.Items[ledg].Value);
                                     // The ledger's header is read from FM_LedgerMaster before the
                                     // empty check. The insert and the delete both match on that
                                     // header as well as on the ledger.
-                                    string headcode = EscapeQuote(Convert.ToString(d2.GetFunction("select HeaderFK from FM_LedgerMaster where LedgerPK='" + ledgCode + "' ")));
+                                    string headcode = EscapeQuote(d2.GetFunction("select HeaderFK from FM_LedgerMaster where LedgerPK='" + ledgCode + "' "));
                                     if (ledgCode != "")
                                     {
                                         if (chkl_ledgOt.Items[ledg].Selected == true)
@@ -300,7 +300,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 if (ddl_otTransHeader.Items.Count > 0 && ddl_otTransLedger.Items.Count > 0)
                                 {
                                     // Stored as "header,ledger", for example "10,20".
-                                    string headerCode = EscapeQuote(Convert.ToString(ddl_otTransHeader.SelectedItem.Value)) + "," + EscapeQuote(Convert.ToString(ddl_otTransLedger.SelectedItem.Value));
+                                    string headerCode = EscapeQuote(ddl_otTransHeader.SelectedItem.Value) + "," + EscapeQuote(ddl_otTransLedger.SelectedItem.Value);
                                     sql = "if exists (select * from New_InsSettings where LinkName='TransportLedgerValue' and user_code ='" + selected_usercode + "' and college_code ='" + collegeCode + "' ) update New_InsSettings set LinkValue ='" + headerCode + "' where LinkName='TransportLedgerValue' and user_code ='" + selected_usercode + "' and college_code ='" + collegeCode + "' else insert into New_InsSettings(LinkName,LinkValue,user_code,college_code) values ('TransportLedgerValue','" + headerCode + "','" + selected_usercode + "','" + collegeCode + "')";
                                     d2.update_method_wo_parameter(sql, "Text");
                                 }
@@ -612,11 +612,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                                         {
                                             if (include == string.Empty)
                                             {
-                                                include = EscapeQuote(Convert.ToString(cblpaymode.Items[i].Value));
+                                                include = EscapeQuote(cblpaymode.Items[i].Value);
                                             }
                                             else
                                             {
-                                                include = include + "," + EscapeQuote(Convert.ToString(cblpaymode.Items[i].Value));
+                                                include = include + "," + EscapeQuote(cblpaymode.Items[i].Value);
                                             }
                                         }
                                     }
@@ -639,7 +639,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 if (ddlOtherJrHed.Items.Count > 0 && ddlOtherJrLed.Items.Count > 0)
                                 {
                                     string sett = "JournalFessSettings";
-                                    string headerCode = EscapeQuote(Convert.ToString(ddlOtherJrHed.SelectedItem.Value)) + "," + EscapeQuote(Convert.ToString(ddlOtherJrLed.SelectedItem.Value));
+                                    string headerCode = EscapeQuote(ddlOtherJrHed.SelectedItem.Value) + "," + EscapeQuote(ddlOtherJrLed.SelectedItem.Value);
                                     sql = "if exists (select * from New_InsSettings where LinkName='" + sett + "' and user_code ='" + selected_usercode + "' and college_code ='" + collegeCode + "' ) update New_InsSettings set LinkValue ='" + headerCode + "' where LinkName='" + sett + "' and user_code ='" + selected_usercode + "' and college_code ='" + collegeCode + "' else insert into New_InsSettings(LinkName,LinkValue,user_code,college_code) values ('" + sett + "','" + headerCode + "','" + selected_usercode + "','" + collegeCode + "')";
                                     d2.update_method_wo_parameter(sql, "Text");
                                 }
@@ -654,7 +654,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                 {
                                     if (cbl_transferrefund.Items[values].Selected == true)
                                     {
-                                        setname = setname + "," + EscapeQuote(Convert.ToString(cbl_transferrefund.Items[values].Value));
+                                        setname = setname + "," + EscapeQuote(cbl_transferrefund.Items[values].Value);
                                     }
                                 }
                                 if (!string.IsNullOrEmpty(setname))
@@ -695,8 +695,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                                     {
                                         string batchYear = string.Empty;
                                         string deptCode = string.Empty;
-                                        string fineHeader = EscapeQuote(Convert.ToString(ddl_otFineHeader.SelectedItem.Value));
-                                        string fineLedger = EscapeQuote(Convert.ToString(ddl_otFineLedger.SelectedItem.Value));
+                                        string fineHeader = EscapeQuote(ddl_otFineHeader.SelectedItem.Value);
+                                        string fineLedger = EscapeQuote(ddl_otFineLedger.SelectedItem.Value);
                                         // One row is written for each selected batch and
                                         // department pair. For batch 2020, department 5, header 10
                                         // and ledger 20, the LinkName is "2020-5-FineLedgerValue"
@@ -706,12 +706,12 @@ public partial class SecuritySettings : System.Web.UI.Page
                                         {
                                             if (cblObatch.Items[bat].Selected)
                                             {
-                                                batchYear = EscapeQuote(Convert.ToString(cblObatch.Items[bat].Value));
+                                                batchYear = EscapeQuote(cblObatch.Items[bat].Value);
                                                 for (int dep = 0; dep < cblOdept.Items.Count; dep++)
                                                 {
                                                     if (cblOdept.Items[dep].Selected)
                                                     {
-                                                        deptCode = EscapeQuote(Convert.ToString(cblOdept.Items[dep].Value));
+                                                        deptCode = EscapeQuote(cblOdept.Items[dep].Value);
                                                         string fineValue = batchYear + "~" + deptCode + "~" + fineHeader + "~" + fineLedger;
                                                         string fineName = batchYear + "-" + deptCode + "-FineLedgerValue";
                                                         sql = "if exists (select * from New_InsSettings where LinkName='" + fineName + "' and user_code ='" + selected_usercode + "' and college_code ='" + collegeCode + "' ) update New_InsSettings set LinkValue ='" + fineValue + "' where LinkName='" + fineName + "' and user_code ='" + selected_usercode + "' and college_code ='" + collegeCode + "' else insert into New_InsSettings(LinkName,LinkValue,user_code,college_code) values ('" + fineName + "','" + fineValue + "','" + selected_usercode + "','" + collegeCode + "')";
@@ -734,18 +734,18 @@ public partial class SecuritySettings : System.Web.UI.Page
                                     {
                                         string readmBatch = string.Empty;
                                         string readmDept = string.Empty;
-                                        string readmHeader = EscapeQuote(Convert.ToString(ddlreadmhdsnd.SelectedItem.Value));
-                                        string readmLedger = EscapeQuote(Convert.ToString(ddlreadmldsnd.SelectedItem.Value));
+                                        string readmHeader = EscapeQuote(ddlreadmhdsnd.SelectedItem.Value);
+                                        string readmLedger = EscapeQuote(ddlreadmldsnd.SelectedItem.Value);
                                         for (int bat = 0; bat < cblORbatch.Items.Count; bat++)
                                         {
                                             if (cblORbatch.Items[bat].Selected)
                                             {
-                                                readmBatch = EscapeQuote(Convert.ToString(cblORbatch.Items[bat].Value));
+                                                readmBatch = EscapeQuote(cblORbatch.Items[bat].Value);
                                                 for (int dep = 0; dep < cblORdept.Items.Count; dep++)
                                                 {
                                                     if (cblORdept.Items[dep].Selected)
                                                     {
-                                                        readmDept = EscapeQuote(Convert.ToString(cblORdept.Items[dep].Value));
+                                                        readmDept = EscapeQuote(cblORdept.Items[dep].Value);
                                                         string readmValue = readmBatch + "~" + readmDept + "~" + readmHeader + "~" + readmLedger;
                                                         string readmName = readmBatch + "-" + readmDept + "-ReAdmissionFessSettings";
                                                         sql = "if exists (select * from New_InsSettings where LinkName='" + readmName + "' and user_code ='" + selected_usercode + "' and college_code ='" + collegeCode + "' ) update New_InsSettings set LinkValue ='" + readmValue + "' where LinkName='" + readmName + "' and user_code ='" + selected_usercode + "' and college_code ='" + collegeCode + "' else insert into New_InsSettings(LinkName,LinkValue,user_code,college_code) values ('" + readmName + "','" + readmValue + "','" + selected_usercode + "','" + collegeCode + "')";

@@ -23,7 +23,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         if (ddlRevalExamYear.SelectedItem.Text.Trim() != "" && ddlRevalExamMonth.SelectedItem.Text.Trim() != "" && txtXeroxAppStartDate.Text.Trim() != "" && txtXeroxAppEndDate.Text.Trim() != "" && txtRevalAppStartDate.Text.Trim() != "" && txtRevalAppEndDate.Text.Trim() != "")
         {
             string year = ddlRevalExamYear.SelectedItem.Text.Trim();
-            string month = ddlRevalExamMonth.SelectedValue.ToString().Trim();
+            string month = ddlRevalExamMonth.SelectedValue.Trim();
             string XeroxAppStartDate = txtXeroxAppStartDate.Text.Trim();
             string XeroxAppEndDate = txtXeroxAppEndDate.Text.Trim();
             string RevalAppStartDate = txtRevalAppStartDate.Text.Trim();
@@ -309,11 +309,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                 {
                     if (sb.Length == 0)
                     {
-                        sb.Append(Convert.ToString(cblSelected.Items[i].Value));
+                        sb.Append(cblSelected.Items[i].Value);
                     }
                     else
                     {
-                        sb.Append("," + Convert.ToString(cblSelected.Items[i].Value));
+                        sb.Append("," + cblSelected.Items[i].Value);
                     }
                 }
             }
@@ -337,7 +337,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 for (cout = 0; cout < cbl.Items.Count; cout++)
                 {
                     cbl.Items[cout].Selected = true;
-                    value = Convert.ToString(cbl.Items[cout].Text);
+                    value = cbl.Items[cout].Text;
                 }
                 if (cbl.Items.Count == 1)
                 {

@@ -31,7 +31,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             // The header selection may be a comma list, which is expanded into the IN clause. Only
             // ledgers with LedgerMode 0 are loaded.
             ddleappledger.Items.Clear();
-            string ledger = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + SqlText(ddlcollege.SelectedValue) + "' and L.HeaderFK in (" + SqlList(Convert.ToString(ddleappheader.SelectedItem.Value)) + ")";
+            string ledger = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + SqlText(ddlcollege.SelectedValue) + "' and L.HeaderFK in (" + SqlList(ddleappheader.SelectedItem.Value) + ")";
             DataSet lstbndng = dasri.select_method_wo_parameter(ledger, "text");
             if (lstbndng.Tables.Count > 0 && lstbndng.Tables[0].Rows.Count > 0)
             {
@@ -53,7 +53,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             string sql1 = "delete from master_settings where settings='I Half Absent Fine'";
             dasri.update_method_wo_parameter(sql1, "text");
-            string abfine = txtflabfine.Text.ToString().Replace("'", "''");
+            string abfine = txtflabfine.Text.Replace("'", "''");
             if (abfine.Trim() != "")
             {
                 sql1 = "if Exists (select value from master_settings where settings='I Half Absent Fine') Update master_settings set value='" + abfine + "' where settings='I Half Absent Fine' else insert into master_settings(settings,value) values('I Half Absent Fine','" + abfine + "')";
@@ -61,7 +61,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             }
             sql1 = "delete from master_settings where settings='II Half Absent Fine'";
             dasri.update_method_wo_parameter(sql1, "text");
-            abfine = txtslabfine.Text.ToString().Replace("'", "''");
+            abfine = txtslabfine.Text.Replace("'", "''");
             if (abfine.Trim() != "")
             {
                 sql1 = "if Exists (select value from master_settings where settings='II Half Absent Fine') Update master_settings set value='" + abfine + "' where settings='II Half Absent Fine' else insert into master_settings(settings,value) values('II Half Absent Fine','" + abfine + "')";
@@ -112,7 +112,7 @@ public partial class SecuritySettings : System.Web.UI.Page
     {
         try
         {
-            string sqlstr = "select distinct edu_level from course where college_code='" + SqlText(ddlcollege.SelectedItem.Value.ToString()) + "' order by edu_level desc";
+            string sqlstr = "select distinct edu_level from course where college_code='" + SqlText(ddlcollege.SelectedItem.Value) + "' order by edu_level desc";
             DataSet dscffg = new DataSet();
             dscffg = d2.select_method_wo_parameter(sqlstr, "Text");
             ddlCOmpCOurse.Items.Clear();
@@ -475,7 +475,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string collegecode = string.Empty;
             // The fee categories depend on the college and the user codes passed in. Rows must
             // expose TextVal and TextCode columns.
-            ds = d2.loadFeecategory(Convert.ToString(ddlcollege.SelectedItem.Value), usercodes, ref categorycode);
+            ds = d2.loadFeecategory(ddlcollege.SelectedItem.Value, usercodes, ref categorycode);
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 cblmulterm.DataSource = ds;
@@ -510,11 +510,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                     {
                         if (mulTermVal == "")
                         {
-                            mulTermVal = Convert.ToString(cblmulterm.Items[rows].Value);
+                            mulTermVal = cblmulterm.Items[rows].Value;
                         }
                         else
                         {
-                            mulTermVal = mulTermVal + "," + Convert.ToString(cblmulterm.Items[rows].Value);
+                            mulTermVal = mulTermVal + "," + cblmulterm.Items[rows].Value;
                         }
                     }
                 }
@@ -591,7 +591,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 if (ddluser.Items[row].Selected == true)
                 {
-                    selected_userid = Convert.ToString(ddluser.Items[row].Text);
+                    selected_userid = ddluser.Items[row].Text;
                     // Convert.ToInt16 throws for a value outside the Int16 range, which ends in
                     // the "Not Saved" alert.
                     selected_usercode = Convert.ToInt16(ddluser.Items[row].Value);
@@ -634,7 +634,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 if (ddluser.Items[row].Selected == true)
                 {
-                    selected_userid = Convert.ToString(ddluser.Items[row].Text);
+                    selected_userid = ddluser.Items[row].Text;
                     selected_usercode = Convert.ToInt16(ddluser.Items[row].Value);
                     string batch = d2.GetFunction("select LinkValue from New_InsSettings where LinkName='AdmissionNoGenerateOnReceipt' and college_code ='" + SqlText(ddlcollege.SelectedItem.Value) + "' and user_code='" + selected_usercode + "' ").Trim();
                     string[] splval = batch.Split(',');

@@ -61,8 +61,8 @@ public partial class SecuritySettings : System.Web.UI.Page
             bool checkvalue = false;
             for (int iitem = 0; iitem < list1.Items.Count; iitem++)
             {
-                list2.Items.Add(list1.Items[iitem].Text.ToString());
-                if (list1.Items[iitem].Text.ToString() == "Your Text")
+                list2.Items.Add(list1.Items[iitem].Text);
+                if (list1.Items[iitem].Text == "Your Text")
                 {
                     checkvalue = true;
                 }
@@ -148,24 +148,24 @@ public partial class SecuritySettings : System.Web.UI.Page
                 // University Result 3, Attendance Cummulative 4. The same mapping is repeated in
                 // bindtemple, bindtemp1, Delete_Templete_Click and
                 // ddlmainpurpose_SelectedIndexChanged, so all of them must change together.
-                string purpose = purposeddl.SelectedItem.Text.ToString();
-                if (purpose.ToString().Trim() == "Attendance")
+                string purpose = purposeddl.SelectedItem.Text;
+                if (purpose.Trim() == "Attendance")
                 {
                     istemp = "0";
                 }
-                if (purpose.ToString().Trim() == "CAM")
+                if (purpose.Trim() == "CAM")
                 {
                     istemp = "1";
                 }
-                if (purpose.ToString().Trim() == "Finance")
+                if (purpose.Trim() == "Finance")
                 {
                     istemp = "2";
                 }
-                if (purpose.ToString().Trim() == "University Result")
+                if (purpose.Trim() == "University Result")
                 {
                     istemp = "3";
                 }
-                if (purpose.ToString().Trim() == "Attendance Cummulative")
+                if (purpose.Trim() == "Attendance Cummulative")
                 {
                     istemp = "4";
                 }
@@ -207,7 +207,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             string query = string.Empty;
-            query = "insert into sms_template (Template,college_code,istemplate) values (N'" + listvalue.Replace("'", "''") + "','" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "','" + temp + "') ";
+            query = "insert into sms_template (Template,college_code,istemplate) values (N'" + listvalue.Replace("'", "''") + "','" + ddlcollege.SelectedValue.Replace("'", "''") + "','" + temp + "') ";
             dasri.update_method_wo_parameter(query, "Text");
             bindtemple();
         }
@@ -233,7 +233,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string query2 = string.Empty;
             // Rows with an empty istemplate are left out, so only templates that carry a purpose
             // code appear.
-            query2 = "select Template,istemplate from sms_template where istemplate<>'' and college_code='" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "'";
+            query2 = "select Template,istemplate from sms_template where istemplate<>'' and college_code='" + ddlcollege.SelectedValue.Replace("'", "''") + "'";
             dsbindv.Clear();
             dsbindv = dasri.select_method_wo_parameter(query2, "Text");
             if (dsbindv.Tables[0].Rows.Count > 0)
@@ -285,7 +285,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                         purposeset = "Attendance Cummulative";
                     }
 
-                    FpSpreadsms.Sheets[0].Cells[FpSpreadsms.Sheets[0].RowCount - 1, 2].Text = purposeset.ToString();
+                    FpSpreadsms.Sheets[0].Cells[FpSpreadsms.Sheets[0].RowCount - 1, 2].Text = purposeset;
                     FpSpreadsms.Sheets[0].Cells[FpSpreadsms.Sheets[0].RowCount - 1, 2].HorizontalAlign = HorizontalAlign.Center;
                     FpSpreadsms.Sheets[0].Cells[FpSpreadsms.Sheets[0].RowCount - 1, 2].Font.Name = "Book Antiqua";
                     FpSpreadsms.Sheets[0].Cells[FpSpreadsms.Sheets[0].RowCount - 1, 2].Font.Size = FontUnit.Medium;
@@ -313,11 +313,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                         {
                             if (rdb_ind.Checked)
                             {
-                                tempvlues = "select * from master_Settings where settings='SmsAttendanceTepmlate' and usercode='" + ddluser.Items[iusers].Value.ToString().Replace("'", "''") + "'";
+                                tempvlues = "select * from master_Settings where settings='SmsAttendanceTepmlate' and usercode='" + ddluser.Items[iusers].Value.Replace("'", "''") + "'";
                             }
                             if (rdb_grp.Checked)
                             {
-                                tempvlues = "select * from master_Settings where settings='SmsAttendanceTepmlate' and group_code='" + ddluser.Items[iusers].Value.ToString().Replace("'", "''") + "'";
+                                tempvlues = "select * from master_Settings where settings='SmsAttendanceTepmlate' and group_code='" + ddluser.Items[iusers].Value.Replace("'", "''") + "'";
                             }
                             // dsbindv is reused here. The template rows are no longer needed,
                             // because they have already been copied into the sheet.
@@ -332,7 +332,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                     {
                                         for (int fpt = 0; fpt < FpSpreadsms.Sheets[0].Rows.Count; fpt++)
                                         {
-                                            string fpttxt = FpSpreadsms.Sheets[0].Cells[fpt, 3].Text.ToString();
+                                            string fpttxt = FpSpreadsms.Sheets[0].Cells[fpt, 3].Text;
                                             // The match uses trimmed text, so stored values that
                                             // differ only by surrounding spaces still tick the
                                             // row.
@@ -391,12 +391,12 @@ public partial class SecuritySettings : System.Web.UI.Page
                 {
                     for (int tempitem = 0; tempitem < list2.Items.Count; tempitem++)
                     {
-                        string listval = list2.Items[tempitem].Text.ToString();
+                        string listval = list2.Items[tempitem].Text;
                         if (listval == "Your Text")
                         {
                             list2.Items.RemoveAt(tempitem);
-                            list2.Items.Insert(tempitem, txt_temple_value.Text.ToString());
-                            addlist.Add(txt_temple_value.Text.ToString());
+                            list2.Items.Insert(tempitem, txt_temple_value.Text);
+                            addlist.Add(txt_temple_value.Text);
                         }
                     }
                 }
@@ -435,8 +435,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 string checking = Convert.ToString(FpSpreadsms.Sheets[0].Cells[i, 1].Value);
                 if (checking == "1")
                 {
-                    string purpose = FpSpreadsms.Sheets[0].Cells[i, 2].Text.ToString();
-                    string checkvalue = FpSpreadsms.Sheets[0].Cells[i, 3].Text.ToString();
+                    string purpose = FpSpreadsms.Sheets[0].Cells[i, 2].Text;
+                    string checkvalue = FpSpreadsms.Sheets[0].Cells[i, 3].Text;
 
                     // The purpose name in column 2 is turned back into its code; this must mirror
                     // the mapping used when saving.
@@ -496,7 +496,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             string query = string.Empty;
-            query = "delete sms_template where istemplate='" + value + "'and Template ='" + temp.Replace("'", "''") + "' and college_code='" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "'";
+            query = "delete sms_template where istemplate='" + value + "'and Template ='" + temp.Replace("'", "''") + "' and college_code='" + ddlcollege.SelectedValue.Replace("'", "''") + "'";
             dasri.update_method_wo_parameter(query, "Text");
         }
         catch (Exception ex)
@@ -566,19 +566,19 @@ public partial class SecuritySettings : System.Web.UI.Page
             string query2 = string.Empty;
             if (temp == "0")
             {
-                query2 = "select Template,istemplate from sms_template where istemplate='" + temp + "' and college_code='" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "'";
+                query2 = "select Template,istemplate from sms_template where istemplate='" + temp + "' and college_code='" + ddlcollege.SelectedValue.Replace("'", "''") + "'";
             }
             if (temp == "1")
             {
-                query2 = "select Template,istemplate from sms_template where istemplate='" + temp + "' and college_code='" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "'";
+                query2 = "select Template,istemplate from sms_template where istemplate='" + temp + "' and college_code='" + ddlcollege.SelectedValue.Replace("'", "''") + "'";
             }
             if (temp == "2")
             {
-                query2 = "select Template,istemplate from sms_template where istemplate='" + temp + "' and college_code='" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "'";
+                query2 = "select Template,istemplate from sms_template where istemplate='" + temp + "' and college_code='" + ddlcollege.SelectedValue.Replace("'", "''") + "'";
             }
             if (temp == "3" || temp == "4")
             {
-                query2 = "select Template,istemplate from sms_template where istemplate='" + temp + "' and college_code='" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "'";
+                query2 = "select Template,istemplate from sms_template where istemplate='" + temp + "' and college_code='" + ddlcollege.SelectedValue.Replace("'", "''") + "'";
             }
             dsbindv.Clear();
             dsbindv = dasri.select_method_wo_parameter(query2, "Text");
@@ -625,7 +625,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                         purposeset = "Attendance Cummulative";
                     }
 
-                    FpSpreadsms.Sheets[0].Cells[FpSpreadsms.Sheets[0].RowCount - 1, 2].Text = purposeset.ToString();
+                    FpSpreadsms.Sheets[0].Cells[FpSpreadsms.Sheets[0].RowCount - 1, 2].Text = purposeset;
                     FpSpreadsms.Sheets[0].Cells[FpSpreadsms.Sheets[0].RowCount - 1, 2].HorizontalAlign = HorizontalAlign.Center;
                     FpSpreadsms.Sheets[0].Cells[FpSpreadsms.Sheets[0].RowCount - 1, 2].Font.Name = "Book Antiqua";
                     FpSpreadsms.Sheets[0].Cells[FpSpreadsms.Sheets[0].RowCount - 1, 2].Font.Size = FontUnit.Medium;
@@ -648,11 +648,11 @@ public partial class SecuritySettings : System.Web.UI.Page
                         {
                             if (rdb_ind.Checked)
                             {
-                                tempvlues = "select * from master_Settings where settings='SmsAttendanceTepmlate' and usercode='" + ddluser.Items[iusers].Value.ToString().Replace("'", "''") + "'";
+                                tempvlues = "select * from master_Settings where settings='SmsAttendanceTepmlate' and usercode='" + ddluser.Items[iusers].Value.Replace("'", "''") + "'";
                             }
                             if (rdb_grp.Checked)
                             {
-                                tempvlues = "select * from master_Settings where settings='SmsAttendanceTepmlate' and group_code='" + ddluser.Items[iusers].Value.ToString().Replace("'", "''") + "'";
+                                tempvlues = "select * from master_Settings where settings='SmsAttendanceTepmlate' and group_code='" + ddluser.Items[iusers].Value.Replace("'", "''") + "'";
                             }
                             dsbindv.Clear();
                             dsbindv = dasri.select_method_wo_parameter(tempvlues, "Text");
@@ -665,7 +665,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                                     {
                                         for (int fpt = 0; fpt < FpSpreadsms.Sheets[0].Rows.Count; fpt++)
                                         {
-                                            string fpttxt = FpSpreadsms.Sheets[0].Cells[fpt, 3].Text.ToString();
+                                            string fpttxt = FpSpreadsms.Sheets[0].Cells[fpt, 3].Text;
                                             if (fpttxt.Trim() == tempvlues1.Trim())
                                             {
                                                 FpSpreadsms.Sheets[0].Cells[fpt, 1].Value = 1;
@@ -700,10 +700,10 @@ public partial class SecuritySettings : System.Web.UI.Page
     {
         try
         {
-            string selvalue = list1.SelectedItem.Text.ToString();
+            string selvalue = list1.SelectedItem.Text;
             if (selvalue == "Your Text")
             {
-                txt_temple_value.Text = selvalue.ToString();
+                txt_temple_value.Text = selvalue;
                 panel_show.Visible = true;
             }
         }
@@ -792,7 +792,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             cblstaffleavetype.Items.Clear();
             cbstaffleavetype.Checked = false;
             txt_staffleavetype.Text = "---Select---";
-            qryg = "select shortname  from leave_category where college_code='" + Convert.ToString(ddlcollege.SelectedValue).Replace("'", "''") + "'";
+            qryg = "select shortname  from leave_category where college_code='" + ddlcollege.SelectedValue.Replace("'", "''") + "'";
             dsl.Clear();
             dsl = dasri.select_method_wo_parameter(qryg, "Text");
             if (dsl.Tables[0].Rows.Count > 0)
@@ -874,7 +874,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             ddleappledger.Items.Clear();
             if (ddleappheader.Items.Count > 0)
             {
-                string cmd = "select fee_type,fee_code from fee_info where fee_type not in ('Cash','Income & Expenditure','Misc') and fee_type not in (select bankname from bank_master1) and header_id = '" + ddleappheader.SelectedValue.ToString().Replace("'", "''") + "' order by fee_code";
+                string cmd = "select fee_type,fee_code from fee_info where fee_type not in ('Cash','Income & Expenditure','Misc') and fee_type not in (select bankname from bank_master1) and header_id = '" + ddleappheader.SelectedValue.Replace("'", "''") + "' order by fee_code";
                 DataSet ds = dasri.select_method_wo_parameter(cmd, "text");
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -925,12 +925,12 @@ public partial class SecuritySettings : System.Web.UI.Page
                     // The lists are bound first, so the stored header and then its ledger can be
                     // selected in them.
                     loadchallanHeader();
-                    ddleappheader.Text = values[0].ToString();
+                    ddleappheader.Text = values[0];
                     loadchallanledger();
-                    ddleappledger.Text = values[1].ToString();
+                    ddleappledger.Text = values[1];
                     if (values.GetUpperBound(0) == 2)
                     {
-                        txtappfee.Text = values[2].ToString();
+                        txtappfee.Text = values[2];
                     }
                 }
             }
@@ -976,11 +976,11 @@ public partial class SecuritySettings : System.Web.UI.Page
             string get_value = string.Empty;
             if (txtappfee.Visible == true)
             {
-                get_value = ddleappheader.SelectedValue.ToString() + ";" + ddleappledger.SelectedValue.ToString() + ";" + txtappfee.Text.ToString();
+                get_value = ddleappheader.SelectedValue + ";" + ddleappledger.SelectedValue + ";" + txtappfee.Text;
             }
             else
             {
-                get_value = ddleappheader.SelectedValue.ToString() + ";" + ddleappledger.SelectedValue.ToString();
+                get_value = ddleappheader.SelectedValue + ";" + ddleappledger.SelectedValue;
             }
             // The existence check, the update and the insert are sent as one batch, so one setting
             // row per type is kept either way.

@@ -153,7 +153,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 {
                     selected_usercode = Convert.ToInt32(ddluser.Items[i].Value);
 
-                    string getretireinfo = d2.GetFunction("select template from Master_Settings where settings='Retire_Age_Settings' and usercode='" + selected_usercode + "' and value= '" + Convert.ToString(ddlStfType.SelectedItem.Text) + "'");
+                    string getretireinfo = d2.GetFunction("select template from Master_Settings where settings='Retire_Age_Settings' and usercode='" + selected_usercode + "' and value= '" + ddlStfType.SelectedItem.Text + "'");
                     if (!string.IsNullOrEmpty(getretireinfo.Trim()) && getretireinfo.Trim() != "0")
                     {
                         txtRetireAge.Text = getretireinfo;
@@ -210,7 +210,7 @@ public partial class SecuritySettings : System.Web.UI.Page
     {
         try
         {
-            string value = Convert.ToString(getCblSelectedValue(cblsubj));
+            string value = getCblSelectedValue(cblsubj);
             if (!string.IsNullOrEmpty(value))
             {
                 string inscommand = "";
@@ -264,7 +264,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string usercode = rs1.GetSelectedItemsValueAsString(ddluser);
             string newids;
             string sqlnew = "select LinkValue from New_InsSettings where LinkName='" + linkname + "' and user_code in('" + usercode + "') and college_code ='" + ddlcollege.SelectedItem.Value + "' ";
-            newids = Convert.ToString(d2.GetFunction(sqlnew));
+            newids = d2.GetFunction(sqlnew);
 
 
             cblsubj.ClearSelection();
@@ -306,9 +306,9 @@ public partial class SecuritySettings : System.Web.UI.Page
                 if (cblSelected.Items[i].Selected == true)
                 {
                     if (sbSelected.Length == 0)
-                        sbSelected.Append(Convert.ToString(cblSelected.Items[i].Value));
+                        sbSelected.Append(cblSelected.Items[i].Value);
                     else
-                        sbSelected.Append("," + Convert.ToString(cblSelected.Items[i].Value));
+                        sbSelected.Append("," + cblSelected.Items[i].Value);
                 }
             }
         }
@@ -322,7 +322,7 @@ public partial class SecuritySettings : System.Web.UI.Page
     {
         if (ddl_admissionH.Items.Count > 0)
         {
-            string ledgerquery = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = " + ddlcollege.SelectedValue + " and L.HeaderFK in (" + Convert.ToString(ddl_admissionH.SelectedItem.Value) + ")";
+            string ledgerquery = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = " + ddlcollege.SelectedValue + " and L.HeaderFK in (" + ddl_admissionH.SelectedItem.Value + ")";
             DataSet ledgerds = new DataSet();
             ledgerds = dasri.select_method_wo_parameter(ledgerquery, "text");
             ddl_admissionL.Items.Clear();
@@ -346,7 +346,7 @@ public partial class SecuritySettings : System.Web.UI.Page
 
             if (ddl_otColleges.Items.Count > 0)
             {
-                collegecodenew = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+                collegecodenew = ddl_otColleges.SelectedItem.Value;
             }
 
             ddlreadmhdsnd.Items.Clear();
@@ -377,13 +377,13 @@ public partial class SecuritySettings : System.Web.UI.Page
 
             if (ddl_otColleges.Items.Count > 0)
             {
-                collegecodenew = Convert.ToString(ddl_otColleges.SelectedItem.Value);
+                collegecodenew = ddl_otColleges.SelectedItem.Value;
             }
 
             ddlreadmldsnd.Items.Clear();
             if (ddlreadmhdsnd.Items.Count > 0)
             {
-                string selldadm = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = " + collegecodenew + " and L.HeaderFK in (" + Convert.ToString(ddlreadmhdsnd.SelectedItem.Value) + ")";
+                string selldadm = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = " + collegecodenew + " and L.HeaderFK in (" + ddlreadmhdsnd.SelectedItem.Value + ")";
 
                 ds = d2.select_method_wo_parameter(selldadm, "Text");
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -678,8 +678,8 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             ddlModerApplicableBatch.Items.Clear();
-            string collegecode = Convert.ToString(ddlcollege.SelectedValue).Trim();
-            string eduLevel = Convert.ToString(ddlModerApplicableEduLevel.SelectedValue).Trim();
+            string collegecode = ddlcollege.SelectedValue.Trim();
+            string eduLevel = ddlModerApplicableEduLevel.SelectedValue.Trim();
 
             DataSet ds = new DataSet();
             if (!string.IsNullOrEmpty(collegecode) && !string.IsNullOrEmpty(eduLevel))
@@ -698,7 +698,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string eduleve = string.Empty;
             if (ddlModerApplicableEduLevel.Items.Count > 0)
             {
-                eduleve = Convert.ToString(ddlModerApplicableEduLevel.SelectedValue).Trim();
+                eduleve = ddlModerApplicableEduLevel.SelectedValue.Trim();
                 string defBatch = d2.GetFunction("select LinkValue from New_InsSettings where LinkName='MaximumModerationAppBatch@" + eduleve + "' and college_code ='" + ddlcollege.SelectedItem.Value + "' ").Trim();
                 if (defBatch != string.Empty && defBatch != "0" && ddlModerApplicableBatch.Items.Count > 0)
                 {
@@ -723,9 +723,9 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             ddlModerApplicableSem.Items.Clear();
-            string collegecode = Convert.ToString(ddlcollege.SelectedValue).Trim();
-            string eduLevel = Convert.ToString(ddlModerApplicableEduLevel.SelectedValue).Trim();
-            string batchyear = Convert.ToString(ddlModerApplicableBatch.SelectedValue).Trim();
+            string collegecode = ddlcollege.SelectedValue.Trim();
+            string eduLevel = ddlModerApplicableEduLevel.SelectedValue.Trim();
+            string batchyear = ddlModerApplicableBatch.SelectedValue.Trim();
             DataSet ds = new DataSet();
             if (!string.IsNullOrEmpty(collegecode) && !string.IsNullOrEmpty(batchyear) && !string.IsNullOrEmpty(eduLevel))
             {
@@ -743,7 +743,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string eduleve = string.Empty;
             if (ddlModerApplicableEduLevel.Items.Count > 0)
             {
-                eduleve = Convert.ToString(ddlModerApplicableEduLevel.SelectedValue).Trim();
+                eduleve = ddlModerApplicableEduLevel.SelectedValue.Trim();
                 string defSem = d2.GetFunction("select LinkValue from New_InsSettings where LinkName='MaximumModerationAppSem@" + eduleve + "' and college_code ='" + ddlcollege.SelectedItem.Value + "' ").Trim();
                 if (defSem != string.Empty && defSem != "0" && ddlModerApplicableSem.Items.Count > 0)
                 {
@@ -780,7 +780,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             }
             if (ddlModerApplicableEduLevel.Items.Count > 0)
             {
-                string eduleve = Convert.ToString(ddlModerApplicableEduLevel.SelectedValue).Trim();
+                string eduleve = ddlModerApplicableEduLevel.SelectedValue.Trim();
                 string defMark = d2.GetFunction("select LinkValue from New_InsSettings where LinkName='MaximumModerationAppMark@" + eduleve + "' and college_code ='" + ddlcollege.SelectedItem.Value + "' ").Trim();
                 if (defMark != string.Empty && defMark != "0")
                 {
@@ -808,7 +808,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string eduleve = string.Empty;
             if (ddlModerApplicableEduLevel.Items.Count > 0)
             {
-                eduleve = Convert.ToString(ddlModerApplicableEduLevel.SelectedValue).Trim();
+                eduleve = ddlModerApplicableEduLevel.SelectedValue.Trim();
 
                 string defBatch = d2.GetFunction("select LinkValue from New_InsSettings where LinkName='MaximumModerationAppBatch@" + eduleve + "' and college_code ='" + ddlcollege.SelectedItem.Value + "' ").Trim();
                 if (defBatch != string.Empty && defBatch != "0" && ddlModerApplicableBatch.Items.Count > 0)
@@ -850,7 +850,7 @@ public partial class SecuritySettings : System.Web.UI.Page
 
             if (ddlcollege.Items.Count > 0)
             {
-                collegecodenew = Convert.ToString(ddlcollege.SelectedItem.Value);
+                collegecodenew = ddlcollege.SelectedItem.Value;
             }
 
             ddlMainJrHed.Items.Clear();

@@ -46,13 +46,13 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 if (ddluser.Items[i].Selected == true)
                 {
-                    selected_userid = Convert.ToString(ddluser.Items[i].Text);
+                    selected_userid = ddluser.Items[i].Text;
                     // The value must parse as an Int16, from -32768 to 32767. A value outside that
                     // range or not numeric throws here, the catch ends the whole loop with "Not
                     // Saved", and users after it are not saved.
                     selected_usercode = Convert.ToInt16(ddluser.Items[i].Value);
                     // The same college goes with every selected user in this pass.
-                    string selectedclg = Convert.ToString(ddlcollege.SelectedValue);
+                    string selectedclg = ddlcollege.SelectedValue;
                     if (chbAttendanceSms.Checked == true)
                     {
                         // ht is shared across all the writes and cleared before each one, so every
@@ -61,18 +61,18 @@ public partial class SecuritySettings : System.Web.UI.Page
                         ht.Add("UserId", selected_usercode.ToString());
                         // TextName is the checkbox's visible caption, so changing the caption in
                         // the markup changes the key the setting is stored under.
-                        ht.Add("TextName", chbAttendanceSms.Text.ToString());
+                        ht.Add("TextName", chbAttendanceSms.Text);
                         ht.Add("TextVal", "1");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     else
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chbAttendanceSms.Text.ToString());
+                        ht.Add("TextName", chbAttendanceSms.Text);
                         ht.Add("TextVal", "0");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     // The voice call row is written only while the box is enabled. When it is
@@ -83,18 +83,18 @@ public partial class SecuritySettings : System.Web.UI.Page
                         {
                             ht.Clear();
                             ht.Add("UserId", selected_usercode.ToString());
-                            ht.Add("TextName", chbvoicecall.Text.ToString());
+                            ht.Add("TextName", chbvoicecall.Text);
                             ht.Add("TextVal", "1");
-                            ht.Add("College_Code", selectedclg.ToString());
+                            ht.Add("College_Code", selectedclg);
                             dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                         }
                         else
                         {
                             ht.Clear();
                             ht.Add("UserId", selected_usercode.ToString());
-                            ht.Add("TextName", chbvoicecall.Text.ToString());
+                            ht.Add("TextName", chbvoicecall.Text);
                             ht.Add("TextVal", "0");
-                            ht.Add("College_Code", selectedclg.ToString());
+                            ht.Add("College_Code", selectedclg);
                             dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                         }
                     }
@@ -102,54 +102,54 @@ public partial class SecuritySettings : System.Web.UI.Page
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chbFather.Text.ToString());
+                        ht.Add("TextName", chbFather.Text);
                         ht.Add("TextVal", "1");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     else
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chbFather.Text.ToString());
+                        ht.Add("TextName", chbFather.Text);
                         ht.Add("TextVal", "0");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     if (chbMother.Checked == true)
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chbMother.Text.ToString());
+                        ht.Add("TextName", chbMother.Text);
                         ht.Add("TextVal", "1");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     else
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chbMother.Text.ToString());
+                        ht.Add("TextName", chbMother.Text);
                         ht.Add("TextVal", "0");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     if (chbStudent.Checked == true)
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chbStudent.Text.ToString());
+                        ht.Add("TextName", chbStudent.Text);
                         ht.Add("TextVal", "1");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     else
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chbStudent.Text.ToString());
+                        ht.Add("TextName", chbStudent.Text);
                         ht.Add("TextVal", "0");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
 
@@ -157,18 +157,18 @@ public partial class SecuritySettings : System.Web.UI.Page
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chbSMS.Text.ToString());
+                        ht.Add("TextName", chbSMS.Text);
                         ht.Add("TextVal", "1");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     else
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chbSMS.Text.ToString());
+                        ht.Add("TextName", chbSMS.Text);
                         ht.Add("TextVal", "0");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
 
@@ -178,9 +178,9 @@ public partial class SecuritySettings : System.Web.UI.Page
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", rbhour.Text.ToString());
+                        ht.Add("TextName", rbhour.Text);
                         ht.Add("TextVal", "1");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                         // Period is written only in hour mode. Both branches store txtsms.Text as
                         // it is, so an empty box stores an empty string rather than "0".
@@ -190,7 +190,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                             ht.Add("UserId", selected_usercode.ToString());
                             ht.Add("TextName", "Period");
                             ht.Add("TextVal", txtsms.Text);
-                            ht.Add("College_Code", selectedclg.ToString());
+                            ht.Add("College_Code", selectedclg);
                             dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                         }
                         else
@@ -199,7 +199,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                             ht.Add("UserId", selected_usercode.ToString());
                             ht.Add("TextName", "Period");
                             ht.Add("TextVal", txtsms.Text);
-                            ht.Add("College_Code", selectedclg.ToString());
+                            ht.Add("College_Code", selectedclg);
                             dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                         }
                     }
@@ -207,45 +207,45 @@ public partial class SecuritySettings : System.Web.UI.Page
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", rbhour.Text.ToString());
+                        ht.Add("TextName", rbhour.Text);
                         ht.Add("TextVal", "0");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     if (rbday.Checked == true)
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", rbday.Text.ToString());
+                        ht.Add("TextName", rbday.Text);
                         ht.Add("TextVal", "1");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     else
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", rbday.Text.ToString());
+                        ht.Add("TextName", rbday.Text);
                         ht.Add("TextVal", "0");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     if (chkminimumabsent.Checked == true)
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chkminimumabsent.Text.ToString());
+                        ht.Add("TextName", chkminimumabsent.Text);
                         ht.Add("TextVal", "1");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     else
                     {
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
-                        ht.Add("TextName", chkminimumabsent.Text.ToString());
+                        ht.Add("TextName", chkminimumabsent.Text);
                         ht.Add("TextVal", "0");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                     // "Minimun Days" is the key as spelled here. Rows saved earlier are stored
@@ -255,8 +255,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                         ht.Clear();
                         ht.Add("UserId", selected_usercode.ToString());
                         ht.Add("TextName", "Minimun Days");
-                        ht.Add("TextVal", txt_smsday.Text.ToString());
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("TextVal", txt_smsday.Text);
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
 
 
@@ -267,7 +267,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                         ht.Add("UserId", selected_usercode.ToString());
                         ht.Add("TextName", "Minimun Days");
                         ht.Add("TextVal", "0");
-                        ht.Add("College_Code", selectedclg.ToString());
+                        ht.Add("College_Code", selectedclg);
                         dasri.insert_method("ProcAttendanceSettingSave", ht, "sp");
                     }
                 }

@@ -69,7 +69,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             txtDegree.Text = "---Select---";
             chkDegree.Checked = false;
             cblDegree.Items.Clear();
-            string collegecode = ddlcollege.SelectedItem.Value.ToString();
+            string collegecode = ddlcollege.SelectedItem.Value;
             if (!string.IsNullOrEmpty(collegecode))
             {
                 // Only courses with at least one registration that has CC='0', DelFlag='0' and is
@@ -193,7 +193,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 for (i = 0; i < cbl.Items.Count; i++)
                 {
                     cbl.Items[i].Selected = true;
-                    value = Convert.ToString(cbl.Items[i].Text);
+                    value = cbl.Items[i].Text;
                 }
 
                 // A single item shows its own text, otherwise the count, e.g. twelve months give
@@ -232,7 +232,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 if (cbl.Items[cout].Selected == true)
                 {
                     seltxt = seltxt + 1;
-                    value = Convert.ToString(cbl.Items[cout].Text);
+                    value = cbl.Items[cout].Text;
                 }
             }
 
@@ -343,7 +343,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 pryear = "0";
             }
 
-            rcpt_valid = txtrcpt_valid.Text.ToString();
+            rcpt_valid = txtrcpt_valid.Text;
             if (chk_clg.Checked == true)
             {
                 value_collname = "1";
@@ -418,7 +418,7 @@ public partial class SecuritySettings : System.Web.UI.Page
 
             // A blank receipt-validity box is stored as "0".
             if (rcpt_valid != "")
-            { rcpt_valid = txtrcpt_valid.Text.ToString(); }
+            { rcpt_valid = txtrcpt_valid.Text; }
             else
             { rcpt_valid = "0"; }
 
@@ -507,9 +507,9 @@ public partial class SecuritySettings : System.Web.UI.Page
             // counts as 0.
             if (chk_fine_allot.Checked == true)
             {
-                if (txt_duplicate_Fine.Text.Trim().ToString() != "")
+                if (txt_duplicate_Fine.Text.Trim() != "")
                 {
-                    dupamt = Convert.ToDouble(txt_duplicate_Fine.Text.Trim().ToString());
+                    dupamt = Convert.ToDouble(txt_duplicate_Fine.Text.Trim());
                 }
                 else
                 {
@@ -521,7 +521,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 dupamt = 0;
             }
 
-            string collegecode = EscapeSql(Convert.ToString(ddlcollege.SelectedValue));
+            string collegecode = EscapeSql(ddlcollege.SelectedValue);
             DataSet ds = dasri.select_method_wo_parameter("select * from rcptprint_settings where collegecode='" + collegecode + "'", "text");
             // One rcptprint_settings row per college: update it when it exists, otherwise insert
             // it. Tables[0] must exist, or the indexer throws and the save is abandoned.
@@ -557,7 +557,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 if (ddlfeetype.Items[i].Selected == true)
                 {
-                    value = "insert into advance_payment_settings (collegecode,fee_code,adv_date,mode) values('" + collegecode + "','" + EscapeSql(ddlfeetype.Items[i].Value.ToString()) + "','" + EscapeSql(txt_advdate.Text) + "','Monthwise')";
+                    value = "insert into advance_payment_settings (collegecode,fee_code,adv_date,mode) values('" + collegecode + "','" + EscapeSql(ddlfeetype.Items[i].Value) + "','" + EscapeSql(txt_advdate.Text) + "','Monthwise')";
                     dasri.update_method_wo_parameter(value, "Text");
                 }
             }
@@ -565,7 +565,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 if (ddlfeetype1.Items[j].Selected == true)
                 {
-                    value = "insert into advance_payment_settings (collegecode,fee_code,adv_date,mode) values('" + collegecode + "','" + EscapeSql(ddlfeetype1.Items[j].Value.ToString()) + "','" + EscapeSql(txt_advdate.Text) + "','Regular')";
+                    value = "insert into advance_payment_settings (collegecode,fee_code,adv_date,mode) values('" + collegecode + "','" + EscapeSql(ddlfeetype1.Items[j].Value) + "','" + EscapeSql(txt_advdate.Text) + "','Regular')";
                     dasri.update_method_wo_parameter(value, "Text");
                 }
             }
