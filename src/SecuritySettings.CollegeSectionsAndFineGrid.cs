@@ -193,8 +193,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             loadfinanceyearCOE();
             loadOnlineHeadersCOE();
             binddegree();
-            BindExamYear1();
-            BindExamMonth1();
+            BindExamYear();
+            BindExamMonth();
             // The exam-period and result-publish years are the college's exam years too.
             foreach (DropDownList yearList in new[] { ddlemyear, ddlExamYearResult })
             {

@@ -592,15 +592,15 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             // Key shape is "<batch>/<education level>/Moderation". The old row is always deleted
             // first, so a blank mark box clears the setting, yet the save message still shows.
-            string stettings = EscapeSql(ddlmodbatch.Text + "/" + ddlmodedu.Text + "/Moderation");
-            string delvdq = "delete from COE_Master_Settings where settings='" + stettings + "'";
+            string setting = EscapeSql(ddlmodbatch.Text + "/" + ddlmodedu.Text + "/Moderation");
+            string delvdq = "delete from COE_Master_Settings where settings='" + setting + "'";
             dasri.update_method_wo_parameter(delvdq, "Text");
             string mark = txtmodmark.Text;
             if (mark.Trim() != "" && mark != null)
             {
 
 
-                delvdq = "if not exists(select * from COE_Master_Settings where settings='" + stettings + "') insert into COE_Master_Settings(settings,value) values('" + stettings + "','" + EscapeSql(mark) + "')";
+                delvdq = "if not exists(select * from COE_Master_Settings where settings='" + setting + "') insert into COE_Master_Settings(settings,value) values('" + setting + "','" + EscapeSql(mark) + "')";
                 dasri.update_method_wo_parameter(delvdq, "Text");
             }
             imgAlert.Visible = true;
@@ -618,8 +618,8 @@ public partial class SecuritySettings : System.Web.UI.Page
     {
         try
         {
-            string stettings = EscapeSql(ddlmodbatch.Text + "/" + ddlmodedu.Text + "/Moderation");
-            string value = dasri.GetFunction("select value from COE_Master_Settings where settings='" + stettings + "'");
+            string setting = EscapeSql(ddlmodbatch.Text + "/" + ddlmodedu.Text + "/Moderation");
+            string value = dasri.GetFunction("select value from COE_Master_Settings where settings='" + setting + "'");
             // A stored "0" is shown as a blank box. A moderation of zero therefore looks the same
             // as no setting at all.
             if (value == "0")
@@ -642,15 +642,15 @@ public partial class SecuritySettings : System.Web.UI.Page
         {
             // Key shape is "<batch>/<education level>/Fail Grade". The delete always runs first,
             // so an empty grade box removes the setting.
-            string stettings = EscapeSql(ddlfailbatch.Text + "/" + ddlfialedu.Text + "/Fail Grade");
-            string delvdq = "delete from COE_Master_Settings where settings='" + stettings + "'";
+            string setting = EscapeSql(ddlfailbatch.Text + "/" + ddlfialedu.Text + "/Fail Grade");
+            string delvdq = "delete from COE_Master_Settings where settings='" + setting + "'";
             dasri.update_method_wo_parameter(delvdq, "Text");
             string mark = txtfailgrade.Text;
             if (mark.Trim() != "" && mark != null)
             {
 
 
-                delvdq = "if not exists(select * from COE_Master_Settings where settings='" + stettings + "') insert into COE_Master_Settings(settings,value) values('" + stettings + "','" + EscapeSql(mark) + "')";
+                delvdq = "if not exists(select * from COE_Master_Settings where settings='" + setting + "') insert into COE_Master_Settings(settings,value) values('" + setting + "','" + EscapeSql(mark) + "')";
                 dasri.update_method_wo_parameter(delvdq, "Text");
             }
             imgAlert.Visible = true;
@@ -668,8 +668,8 @@ public partial class SecuritySettings : System.Web.UI.Page
     {
         try
         {
-            string stettings = EscapeSql(ddlfailbatch.Text + "/" + ddlfialedu.Text + "/Fail Grade");
-            string value = dasri.GetFunction("select value from COE_Master_Settings where settings='" + stettings + "'");
+            string setting = EscapeSql(ddlfailbatch.Text + "/" + ddlfialedu.Text + "/Fail Grade");
+            string value = dasri.GetFunction("select value from COE_Master_Settings where settings='" + setting + "'");
             // A stored "0" displays as blank, the same as no row.
             if (value == "0")
             {

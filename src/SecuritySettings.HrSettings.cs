@@ -144,11 +144,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 for (int grdrows = 0; grdrows < certificateformat_grid.Rows.Count; grdrows++)
                 {
                     dtformat.Clear();
-                    for (int ital = 0; ital < 8; ital++)// 8 formats
+                    for (int format = 0; format < 8; format++)// 8 formats
                     {
                         DataRow dr = dtformat.NewRow();
-                        dr[0] = "Format " + Convert.ToString(ital + 1);
-                        dr[1] = Convert.ToString(ital);
+                        dr[0] = "Format " + Convert.ToString(format + 1);
+                        dr[1] = Convert.ToString(format);
                         dtformat.Rows.Add(dr);
                     }
 
@@ -177,11 +177,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     dtformat.Clear();
                     // Texts are "Format 1".."Format 9" and values are "0".."8", one below the
                     // shown number.
-                    for (int ital = 0; ital < 9; ital++)// 9 formats
+                    for (int format = 0; format < 9; format++)// 9 formats
                     {
                         DataRow dr = dtformat.NewRow();
-                        dr[0] = "Format " + Convert.ToString(ital + 1);
-                        dr[1] = Convert.ToString(ital);
+                        dr[0] = "Format " + Convert.ToString(format + 1);
+                        dr[1] = Convert.ToString(format);
                         dtformat.Rows.Add(dr);
                     }
 
@@ -289,7 +289,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             lbl_alert.Text = "Not Saved";
         }
     }
-    protected void btnSaveValues_click(object seder, EventArgs e)
+    protected void btnSaveValues_click(object sender, EventArgs e)
     {
         try
         {
@@ -343,7 +343,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         string days = "";
         try
         {
-            int leapyear;
+            int yearvalue;
             switch (month1)
             {
                 case "1":
@@ -351,8 +351,8 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     break;
                 case "2":
                     // A non-numeric year throws here, and the catch makes the method return "".
-                    leapyear = Convert.ToInt32(year);
-                    if (leapyear % 4 == 0)
+                    yearvalue = Convert.ToInt32(year);
+                    if (yearvalue % 4 == 0)
                     {
                         days = "29";
                     }
@@ -435,12 +435,12 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
     protected void bindyearproftax()
     {
         // Lists fifteen years, from next year down to the current year minus 13, newest first.
-        int fdfyear = Convert.ToInt32(DateTime.Now.ToString("yyyy")) + 1;
+        int year = Convert.ToInt32(DateTime.Now.ToString("yyyy")) + 1;
         for (int fors = 0; fors < 15; fors++)
         {
-            ddlfromyearpt.Items.Add(Convert.ToString(fdfyear));
-            ddltoyearpt.Items.Add(Convert.ToString(fdfyear));
-            fdfyear--;
+            ddlfromyearpt.Items.Add(Convert.ToString(year));
+            ddltoyearpt.Items.Add(Convert.ToString(year));
+            year--;
 
 
         }
@@ -465,7 +465,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
     {
         try
         {
-            string EmployeeProfTaxStudy = "";
+            string profTaxPeriod = "";
             if (ddlfromyearpt.SelectedItem.Text.Trim() == "Select" || ddltoyearpt.SelectedItem.Text.Trim() == "Select")
             {
                 imgAlert.Visible = true;
@@ -480,7 +480,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
 
             string tomonth = ddltomonthpt.SelectedValue;
             string toyear = ddltoyearpt.SelectedItem.Text;
-            string monnum = monthdays(tomonth, toyear);
+            string daysinmonth = monthdays(tomonth, toyear);
             DateTime todt = Convert.ToDateTime(tomonth + "-" + toyear);
 
             int upd = 0;
@@ -511,11 +511,11 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
 
                     // The stored format is "frommonth-fromyear;tomonth-toyear", for example
                     // "4-2023;3-2024". It is stored once per selected user.
-                    EmployeeProfTaxStudy = SqlText(frommonth + "-" + fromyear + ";" + tomonth + "-" + toyear);
+                    profTaxPeriod = SqlText(frommonth + "-" + fromyear + ";" + tomonth + "-" + toyear);
                     string linkcall = "Professional Tax Calculation Month";
                     string college = SqlText(ddlcollege.SelectedValue);
 
-                    string query = "if exists(select * from New_InsSettings where LinkName='" + linkcall + "' and college_code='" + college + "' and User_code in('" + selected_usercode + "')) update New_InsSettings set LinkValue='" + EmployeeProfTaxStudy + "' where LinkName='" + linkcall + "' and college_code='" + college + "' and User_code in('" + selected_usercode + "') else insert into New_InsSettings (LinkValue,LinkName,college_code,User_code) values ('" + EmployeeProfTaxStudy + "','" + linkcall + "','" + college + "','" + selected_usercode + "')";
+                    string query = "if exists(select * from New_InsSettings where LinkName='" + linkcall + "' and college_code='" + college + "' and User_code in('" + selected_usercode + "')) update New_InsSettings set LinkValue='" + profTaxPeriod + "' where LinkName='" + linkcall + "' and college_code='" + college + "' and User_code in('" + selected_usercode + "') else insert into New_InsSettings (LinkValue,LinkName,college_code,User_code) values ('" + profTaxPeriod + "','" + linkcall + "','" + college + "','" + selected_usercode + "')";
                     upd = d2.update_method_wo_parameter(query, "Text");
                 }
             }
@@ -553,10 +553,10 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             // is blank.
             if (txtfrmsecamnt.Text.Trim() != "" && txttosecamnt.Text.Trim() != "" && txtuptosec.Text.Trim() != "")
             {
-                string retstoragefrmrag = "";
-                string rettostoragefrmrag = "";
-                string amrgender = "";
-                int retntrntyptframtorange = 0;
+                string storedFrom = "";
+                string storedTo = "";
+                string storedGender = "";
+                int cellsWithoutClash = 0;
 
                 amntfrom = txtfrmsecamnt.Text;
                 amntto = txttosecamnt.Text;
@@ -594,8 +594,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     DataRow drits;
                     if (Session["dtitset"] != null)
                     {
-                        DataTable dtset0 = new DataTable();
-                        dtset0 = (DataTable)Session["dtitset"];
+                        DataTable dtset0 = (DataTable)Session["dtitset"];
                         int itcol = dtset0.Columns.Count;
                         if (dtset0.Rows.Count > 0)
                         {
@@ -622,16 +621,16 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                                 // counter below depends on that repetition count.
                                 for (int j = 0; j < dtits.Columns.Count; j++)
                                 {
-                                    retstoragefrmrag = Convert.ToString(dtits.Rows[i][1]).Trim();// 1 means amount from
-                                    rettostoragefrmrag = Convert.ToString(dtits.Rows[i][2]).Trim();// 2 means amount to
-                                    amrgender = Convert.ToString(dtits.Rows[i][5]).Trim();// 5 means gender
+                                    storedFrom = Convert.ToString(dtits.Rows[i][1]).Trim();// 1 means amount from
+                                    storedTo = Convert.ToString(dtits.Rows[i][2]).Trim();// 2 means amount to
+                                    storedGender = Convert.ToString(dtits.Rows[i][5]).Trim();// 5 means gender
                                     // Both ends are inclusive, and the check applies only within
                                     // the same gender. The first clause catches a stored range
                                     // that contains the new one. The second catches any
                                     // intersection. For example, a stored slab of 0–250000 and a
                                     // new one of 250000–500000 clash because they share 250000.
-                                    if (((Convert.ToDouble(retstoragefrmrag) <= Convert.ToDouble(txtfrmsecamnt.Text.Trim())) && (Convert.ToDouble(rettostoragefrmrag) >= Convert.ToDouble(txttosecamnt.Text.Trim()))&&(amrgender==gender))
-                                        || ((Convert.ToDouble(txtfrmsecamnt.Text) <= Convert.ToDouble(rettostoragefrmrag)) && (Convert.ToDouble(txttosecamnt.Text) >= Convert.ToDouble(retstoragefrmrag)) && (amrgender == gender)))
+                                    if (((Convert.ToDouble(storedFrom) <= Convert.ToDouble(txtfrmsecamnt.Text.Trim())) && (Convert.ToDouble(storedTo) >= Convert.ToDouble(txttosecamnt.Text.Trim()))&&(storedGender==gender))
+                                        || ((Convert.ToDouble(txtfrmsecamnt.Text) <= Convert.ToDouble(storedTo)) && (Convert.ToDouble(txttosecamnt.Text) >= Convert.ToDouble(storedFrom)) && (storedGender == gender)))
                                     {
                                         imgAlert.Visible = true;
                                         lbl_alert.Text = "Amount Range Already Exists!";
@@ -643,7 +642,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                                     }
                                     // An identical start amount for the same gender is also
                                     // rejected.
-                                    if ((Convert.ToDouble(retstoragefrmrag) == Convert.ToDouble(txtfrmsecamnt.Text.Trim())) && (amrgender == gender))
+                                    if ((Convert.ToDouble(storedFrom) == Convert.ToDouble(txtfrmsecamnt.Text.Trim())) && (storedGender == gender))
                                     {
                                         imgAlert.Visible = true;
                                         lbl_alert.Text = "Amount Range Already Exists!";
@@ -656,7 +655,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                                     }
                                     // An identical end amount for the same gender is also
                                     // rejected.
-                                    if ((Convert.ToDouble(rettostoragefrmrag) == Convert.ToDouble(txttosecamnt.Text.Trim())) && (amrgender == gender))
+                                    if ((Convert.ToDouble(storedTo) == Convert.ToDouble(txttosecamnt.Text.Trim())) && (storedGender == gender))
                                     {
                                         imgAlert.Visible = true;
                                         lbl_alert.Text = "Amount Range Already Exists!";
@@ -668,7 +667,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                                         return;
                                     }
 
-                                    retntrntyptframtorange++;
+                                    cellsWithoutClash++;
                                 }
                             }
                         }
@@ -676,7 +675,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                         // only when no stored row matched. For example, 3 stored rows × 7 columns
                         // gives 21. Any match returns before this point, so the new slab is
                         // appended only after a full pass with no clash.
-                        if (retntrntyptframtorange == dtits.Rows.Count * dtits.Columns.Count)
+                        if (cellsWithoutClash == dtits.Rows.Count * dtits.Columns.Count)
                         {
                             drits = dtits.NewRow();
                             drits["sno"] = Convert.ToString(dtits.Rows.Count + 1);
@@ -834,10 +833,10 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
         try
         {
             string retvalgrdfrmrange = "";
-            string retvalgrdtortrange = "";
+            string retvalgrdtorange = "";
             string retvalgrdmode = "";
             string retvalgrdamntorper = "";
-            string retvalgenger = "";
+            string retvalgrdgender = "";
             string retvalgrditCal = "";
 
             Session["entryit"] = "1";
@@ -858,15 +857,15 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                 retvalgrdfrmrange = ((Label)grditset.Rows[rowid].FindControl("lbl_frmamnt")).Text;
                 txtfrmsecamnt.Text = retvalgrdfrmrange;
                 this.ViewState["frmamnt"] = retvalgrdfrmrange;
-                retvalgrdtortrange = ((Label)grditset.Rows[rowid].FindControl("lbl_toamnt")).Text;
-                txttosecamnt.Text = retvalgrdtortrange;
-                this.ViewState["toamnt"] = retvalgrdtortrange;
+                retvalgrdtorange = ((Label)grditset.Rows[rowid].FindControl("lbl_toamnt")).Text;
+                txttosecamnt.Text = retvalgrdtorange;
+                this.ViewState["toamnt"] = retvalgrdtorange;
                 retvalgrdmode = ((Label)grditset.Rows[rowid].FindControl("lbl_itmode")).Text;
                 ddlamntorpersec.SelectedIndex = ddlamntorpersec.Items.IndexOf(ddlamntorpersec.Items.FindByText(retvalgrdmode));
                 retvalgrdamntorper = ((Label)grditset.Rows[rowid].FindControl("lbl_itamntorper")).Text;
                 txtuptosec.Text = retvalgrdamntorper;
-                retvalgenger = ((Label)grditset.Rows[rowid].FindControl("lbl_gender")).Text;
-                ddlgender.SelectedIndex = ddlgender.Items.IndexOf(ddlgender.Items.FindByText(retvalgenger));
+                retvalgrdgender = ((Label)grditset.Rows[rowid].FindControl("lbl_gender")).Text;
+                ddlgender.SelectedIndex = ddlgender.Items.IndexOf(ddlgender.Items.FindByText(retvalgrdgender));
                 retvalgrditCal = ((Label)grditset.Rows[rowid].FindControl("lbl_itCalPk")).Text;
                 // Filling the key box switches the next add click into the update branch of
                 // btnadditset_click.

@@ -160,8 +160,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
                     if (Session["dtitset"] != null)
                     {
                         DataRow drow;
-                        DataTable dttemp = new DataTable();
-                        dttemp = (DataTable)Session["dtitset"];
+                        DataTable dttemp = (DataTable)Session["dtitset"];
                         if (dttemp.Rows.Count > 0)
                         {
                             for (int i = 0; i < dttemp.Rows.Count; i++)
@@ -840,8 +839,7 @@ public partial class SecuritySettings : System.Web.UI.Page, System.Web.SessionSt
             cbreadmbatch.Checked = false;
             txtreadmbatch.Text = "---Select---";
             // A local DataSet is used here, so the shared ds field keeps whatever it held before.
-            DataSet ds = new DataSet();
-            ds = d2.BindBatch();
+            DataSet ds = d2.BindBatch();
             if (ds.Tables[0].Rows.Count > 0)
             {
                 cblreadmbatch.DataSource = ds;

@@ -16,7 +16,7 @@ using Farpoint = FarPoint.Web.Spread;
 
 public partial class SecuritySettings : System.Web.UI.Page
 {
-    #region Part-2(Other College)
+    #region Other College
 
     public void loadfinyearOtCol()
     {

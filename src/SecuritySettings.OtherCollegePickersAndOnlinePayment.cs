@@ -754,7 +754,7 @@ public partial class SecuritySettings : System.Web.UI.Page
 
     #region - Revaluation Setting
 
-    public void BindExamYear1()
+    public void BindExamYear()
     {
         try
         {
@@ -804,10 +804,10 @@ public partial class SecuritySettings : System.Web.UI.Page
 
     protected void ddlRevalExamYear_OnSelectedIndexChanged(object sender, EventArgs e)
     {
-        BindExamMonth1();
+        BindExamMonth();
     }
 
-    private void BindExamMonth1()
+    private void BindExamMonth()
     {
         try
         {

@@ -60,7 +60,7 @@ public partial class SecuritySettings : System.Web.UI.Page
                 txtXeroxAppEndDate.Text = string.Empty;
                 txtRevalAppStartDate.Text = string.Empty;
                 txtRevalAppEndDate.Text = string.Empty;
-                BindExamYear1();
+                BindExamYear();
                 ddlMaxSubjectsXerox.SelectedIndex = 0;
                 ddlMaxSubjectsReval.SelectedIndex = 0;
 
@@ -154,16 +154,16 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             txt_attn_hour.Text = string.Empty;
-            string attpering = string.Empty;
-            attpering = dasri.GetFunctionv("select distinct max(No_of_hrs_per_day) from PeriodAttndSchedule");
-            if (attpering.Trim() != "")
+            string hoursPerDay = string.Empty;
+            hoursPerDay = dasri.GetFunctionv("select distinct max(No_of_hrs_per_day) from PeriodAttndSchedule");
+            if (hoursPerDay.Trim() != "")
             {
                 cbl_attn_hour.Items.Clear();
                 // The attendance SMS hour picker lists the same hours.
                 Chkselecthours.Items.Clear();
 
                 ArrayList attperiod = new ArrayList();
-                for (int dd = 1; dd <= Convert.ToInt32(attpering); dd++)
+                for (int dd = 1; dd <= Convert.ToInt32(hoursPerDay); dd++)
                 {
                     attperiod.Add(dd);
                 }

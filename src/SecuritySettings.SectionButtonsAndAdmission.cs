@@ -32,10 +32,10 @@ public partial class SecuritySettings : System.Web.UI.Page
             // ledgers with LedgerMode 0 are loaded.
             ddleappledger.Items.Clear();
             string ledger = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = '" + SqlText(ddlcollege.SelectedValue) + "' and L.HeaderFK in (" + SqlList(ddleappheader.SelectedItem.Value) + ")";
-            DataSet lstbndng = dasri.select_method_wo_parameter(ledger, "text");
-            if (lstbndng.Tables.Count > 0 && lstbndng.Tables[0].Rows.Count > 0)
+            DataSet dsLedger = dasri.select_method_wo_parameter(ledger, "text");
+            if (dsLedger.Tables.Count > 0 && dsLedger.Tables[0].Rows.Count > 0)
             {
-                ddleappledger.DataSource = lstbndng;
+                ddleappledger.DataSource = dsLedger;
                 // DataTable column lookup ignores case, so "ledgername" matches LedgerName from
                 // the query.
                 ddleappledger.DataTextField = "ledgername";
@@ -113,12 +113,11 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             string sqlstr = "select distinct edu_level from course where college_code='" + SqlText(ddlcollege.SelectedItem.Value) + "' order by edu_level desc";
-            DataSet dscffg = new DataSet();
-            dscffg = d2.select_method_wo_parameter(sqlstr, "Text");
+            DataSet dsLevels = d2.select_method_wo_parameter(sqlstr, "Text");
             ddlCOmpCOurse.Items.Clear();
-            if (dscffg.Tables.Count > 0 && dscffg.Tables[0].Rows.Count > 0)
+            if (dsLevels.Tables.Count > 0 && dsLevels.Tables[0].Rows.Count > 0)
             {
-                ddlCOmpCOurse.DataSource = dscffg;
+                ddlCOmpCOurse.DataSource = dsLevels;
                 ddlCOmpCOurse.DataTextField = "edu_level";
                 ddlCOmpCOurse.DataValueField = "edu_level";
                 ddlCOmpCOurse.DataBind();
@@ -135,11 +134,10 @@ public partial class SecuritySettings : System.Web.UI.Page
             string sqlstr;
             // Subject types come from every college, not only the selected one.
             sqlstr = "select distinct subject_type from sub_sem order by subject_type desc";
-            DataSet dscffg = new DataSet();
-            dscffg = d2.select_method_wo_parameter(sqlstr, "Text");
-            if (dscffg.Tables.Count > 0 && dscffg.Tables[0].Rows.Count > 0)
+            DataSet dsTypes = d2.select_method_wo_parameter(sqlstr, "Text");
+            if (dsTypes.Tables.Count > 0 && dsTypes.Tables[0].Rows.Count > 0)
             {
-                ddlCOmpType.DataSource = dscffg;
+                ddlCOmpType.DataSource = dsTypes;
                 ddlCOmpType.DataTextField = "subject_type";
                 ddlCOmpType.DataValueField = "subject_type";
                 ddlCOmpType.DataBind();

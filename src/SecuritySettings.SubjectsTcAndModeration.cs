@@ -323,8 +323,7 @@ public partial class SecuritySettings : System.Web.UI.Page
         if (ddl_admissionH.Items.Count > 0)
         {
             string ledgerquery = "SELECT distinct LedgerPK,LedgerName FROM FM_LedgerMaster L WHERE  l.LedgerMode=0   AND L.CollegeCode = " + ddlcollege.SelectedValue + " and L.HeaderFK in (" + ddl_admissionH.SelectedItem.Value + ")";
-            DataSet ledgerds = new DataSet();
-            ledgerds = dasri.select_method_wo_parameter(ledgerquery, "text");
+            DataSet ledgerds = dasri.select_method_wo_parameter(ledgerquery, "text");
             ddl_admissionL.Items.Clear();
 
             if (ledgerds.Tables.Count > 0 && ledgerds.Tables[0].Rows.Count > 0)

@@ -311,7 +311,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             string per_regno = string.Empty;
             string per_fathername = string.Empty;
             string per_rollas_adm = string.Empty;
-            string per_mohternameamt = string.Empty;
+            string per_fine = string.Empty;
             string per_amt = string.Empty;
             string per_bal = string.Empty;
             string per_bsem = string.Empty;
@@ -327,20 +327,20 @@ public partial class SecuritySettings : System.Web.UI.Page
             string prev_month = string.Empty;
             string only_due = string.Empty;
             string counter_no = string.Empty;
-            string conter_name = string.Empty;
+            string counter_name = string.Empty;
             string preprint = "0";
             string cashier_sign = string.Empty;
             double dupamt = 0.0;
-            string pryear = string.Empty;
+            string pay_demandordirect = string.Empty;
             // pay_demandordirect is "1" only when rbpay's selected value is "1"; any other choice,
             // including none, stores "0".
             if (rbpay.SelectedValue == "1")
             {
-                pryear = "1";
+                pay_demandordirect = "1";
             }
             else
             {
-                pryear = "0";
+                pay_demandordirect = "0";
             }
 
             rcpt_valid = txtrcpt_valid.Text;
@@ -375,7 +375,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             else
             { show_month_name = "0"; }
             if (chk_counterno.Checked == true) { counter_no = "1"; } else { counter_no = "0"; }
-            if (chk_countername.Checked == true) { conter_name = "1"; } else { conter_name = "0"; }
+            if (chk_countername.Checked == true) { counter_name = "1"; } else { counter_name = "0"; }
             if (chk_city.Checked == true)
             { per_city = "1"; }
             else
@@ -428,9 +428,9 @@ public partial class SecuritySettings : System.Web.UI.Page
             { per_amt = "0"; }
 
             if (chk_fine.Checked == true)
-            { per_mohternameamt = "1"; }
+            { per_fine = "1"; }
             else
-            { per_mohternameamt = "0"; }
+            { per_fine = "0"; }
 
             if (chk_bal.Checked == true)
             { per_bal = "1"; }
@@ -530,12 +530,12 @@ public partial class SecuritySettings : System.Web.UI.Page
                 // The flag values are "1" or "0" and go in unquoted as numeric literals. preprint,
                 // single_page and pay_demandordirect are written as quoted strings instead.
                 // Free-text fields pass through EscapeSql.
-                value = "update rcptprint_settings set show_month_name=" + show_month_name + ",college_name=" + value_collname + ",city=" + per_city + " ,rcpt_time=" + per_time + " ,degree_acr=" + per_degree + " ,batch_year=" + per_batch_year + " ,semester=" + per_smoryear + " ,regno=" + per_regno + " ,father_name=" + per_fathername + " ,rollas_adm=" + per_rollas_adm + " ,rcpt_valid='" + EscapeSql(rcpt_valid) + "' ,allot=" + per_amt + " ,fine=" + per_mohternameamt + " ,balance=" + per_bal + " ,semoryear=" + per_bsem + " ,prev_paid=" + per_prev_paid + " ,stu_copy=" + per_stu_copy + ",off_copy=" + per_off_copy + ",for_collname=" + per_signature + ",narration=" + per_narration + " ,author_sign=" + per_author_sign + ",author_name='" + EscapeSql(authorsi_name) + "',header_rcpt=" + header_rcpt + ",priority=" + priority + ",cur_sem_year=" + cur_sem_year + ",get_monthly_fee=" + prev_month + ",dup_fine_amt=" + dupamt + ", due_only=" + only_due + ",counter_no=" + counter_no + ",counter_name=" + conter_name + ",preprint='" + preprint + "',cashier_sign=" + cashier_sign + ",cashier_name='" + EscapeSql(cas) + "',single_page='" + single_page + "',pay_demandordirect='" + pryear + "' where  collegecode='" + collegecode + "'";
+                value = "update rcptprint_settings set show_month_name=" + show_month_name + ",college_name=" + value_collname + ",city=" + per_city + " ,rcpt_time=" + per_time + " ,degree_acr=" + per_degree + " ,batch_year=" + per_batch_year + " ,semester=" + per_smoryear + " ,regno=" + per_regno + " ,father_name=" + per_fathername + " ,rollas_adm=" + per_rollas_adm + " ,rcpt_valid='" + EscapeSql(rcpt_valid) + "' ,allot=" + per_amt + " ,fine=" + per_fine + " ,balance=" + per_bal + " ,semoryear=" + per_bsem + " ,prev_paid=" + per_prev_paid + " ,stu_copy=" + per_stu_copy + ",off_copy=" + per_off_copy + ",for_collname=" + per_signature + ",narration=" + per_narration + " ,author_sign=" + per_author_sign + ",author_name='" + EscapeSql(authorsi_name) + "',header_rcpt=" + header_rcpt + ",priority=" + priority + ",cur_sem_year=" + cur_sem_year + ",get_monthly_fee=" + prev_month + ",dup_fine_amt=" + dupamt + ", due_only=" + only_due + ",counter_no=" + counter_no + ",counter_name=" + counter_name + ",preprint='" + preprint + "',cashier_sign=" + cashier_sign + ",cashier_name='" + EscapeSql(cas) + "',single_page='" + single_page + "',pay_demandordirect='" + pay_demandordirect + "' where  collegecode='" + collegecode + "'";
                 dasri.update_method_wo_parameter(value, "Text");
             }
             else
             {
-                value = "insert into rcptprint_settings (show_month_name,collegecode,college_name,city ,rcpt_time ,degree_acr ,batch_year ,semester ,regno ,father_name ,rollas_adm ,rcpt_valid ,allot ,fine ,balance ,semoryear ,prev_paid ,stu_copy ,off_copy ,for_collname ,narration ,author_sign ,author_name,header_rcpt,priority,cur_sem_year,get_monthly_fee,dup_fine_amt,due_only,counter_no,counter_name,preprint,cashier_sign,cashier_name,single_page,pay_demandordirect)values (" + show_month_name + ",'" + collegecode + "'," + value_collname + "," + per_city + " ," + per_time + " ," + per_degree + " ," + per_batch_year + " ," + per_smoryear + " ," + per_regno + " ," + per_fathername + " ," + per_rollas_adm + " ,'" + EscapeSql(rcpt_valid) + "' ," + per_amt + " ," + per_mohternameamt + " ," + per_bal + " ," + per_bsem + " ," + per_prev_paid + " ," + per_stu_copy + "," + per_off_copy + "," + per_signature + "," + per_narration + " ," + per_author_sign + ",'" + EscapeSql(authorsi_name) + "'," + header_rcpt + "," + priority + "," + cur_sem_year + "," + prev_month + "," + dupamt + "," + only_due + "," + counter_no + "," + conter_name + ",'" + preprint + "'," + cashier_sign + ",'" + EscapeSql(cas) + "','" + single_page + "','" + pryear + "')";
+                value = "insert into rcptprint_settings (show_month_name,collegecode,college_name,city ,rcpt_time ,degree_acr ,batch_year ,semester ,regno ,father_name ,rollas_adm ,rcpt_valid ,allot ,fine ,balance ,semoryear ,prev_paid ,stu_copy ,off_copy ,for_collname ,narration ,author_sign ,author_name,header_rcpt,priority,cur_sem_year,get_monthly_fee,dup_fine_amt,due_only,counter_no,counter_name,preprint,cashier_sign,cashier_name,single_page,pay_demandordirect)values (" + show_month_name + ",'" + collegecode + "'," + value_collname + "," + per_city + " ," + per_time + " ," + per_degree + " ," + per_batch_year + " ," + per_smoryear + " ," + per_regno + " ," + per_fathername + " ," + per_rollas_adm + " ,'" + EscapeSql(rcpt_valid) + "' ," + per_amt + " ," + per_fine + " ," + per_bal + " ," + per_bsem + " ," + per_prev_paid + " ," + per_stu_copy + "," + per_off_copy + "," + per_signature + "," + per_narration + " ," + per_author_sign + ",'" + EscapeSql(authorsi_name) + "'," + header_rcpt + "," + priority + "," + cur_sem_year + "," + prev_month + "," + dupamt + "," + only_due + "," + counter_no + "," + counter_name + ",'" + preprint + "'," + cashier_sign + ",'" + EscapeSql(cas) + "','" + single_page + "','" + pay_demandordirect + "')";
                 dasri.update_method_wo_parameter(value, "Text");
             }
 
