@@ -190,9 +190,9 @@ public partial class SecuritySettings : System.Web.UI.Page
                 // Upserts the joined value under the setting named by the selected folio entry,
                 // with one row per folio name.
                 folioexist = " if exists (select * from Master_Settings where settings='" + EscapeSql(dropFolio.SelectedItem.Text) + "') update Master_Settings set value='" + EscapeSql(prefixsuffix) + "' where settings='" + EscapeSql(dropFolio.SelectedItem.Text) + "' else insert into Master_Settings (settings,value) values ('" + EscapeSql(dropFolio.SelectedItem.Text) + "','" + EscapeSql(prefixsuffix) + "')";
-                int test = dasri.update_method_wo_parameter(folioexist, "text");
+                int written = dasri.update_method_wo_parameter(folioexist, "text");
                 // The message shows only when the upsert wrote a row.
-                if (test != 0)
+                if (written != 0)
                 {
                     imgAlert.Visible = true;
                     lbl_alert.Text = "Saved successfully";
@@ -725,24 +725,24 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             int cout = 0;
-            cb_hos.Checked = false; int seatcount = 0;
+            cb_hos.Checked = false; int selectedCount = 0;
             txt_messname.Text = "--Select--";
 
             for (int i = 0; i < cbl_hos.Items.Count; i++)
             {
                 if (cbl_hos.Items[i].Selected == true)
                 {
-                    seatcount = seatcount + 1;
+                    selectedCount = selectedCount + 1;
                     cb_hos.Checked = false;
                 }
             }
-            if (seatcount > 0)
+            if (selectedCount > 0)
             {
-                if (seatcount == cbl_hos.Items.Count)
+                if (selectedCount == cbl_hos.Items.Count)
                 {
                     cb_hos.Checked = true;
                 }
-                txt_messname.Text = "Mess Name(" + seatcount.ToString() + ")";
+                txt_messname.Text = "Mess Name(" + selectedCount.ToString() + ")";
             }
         }
         catch (Exception ex)
@@ -818,24 +818,24 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             int cout = 0;
-            cb_store.Checked = false; int seatcount = 0;
+            cb_store.Checked = false; int selectedCount = 0;
             txt_Store.Text = "--Select--";
 
             for (int i = 0; i < cbl_store.Items.Count; i++)
             {
                 if (cbl_store.Items[i].Selected == true)
                 {
-                    seatcount = seatcount + 1;
+                    selectedCount = selectedCount + 1;
                     cb_store.Checked = false;
                 }
             }
-            if (seatcount > 0)
+            if (selectedCount > 0)
             {
-                if (seatcount == cbl_store.Items.Count)
+                if (selectedCount == cbl_store.Items.Count)
                 {
                     cb_store.Checked = true;
                 }
-                txt_Store.Text = "Store Name(" + seatcount.ToString() + ")";
+                txt_Store.Text = "Store Name(" + selectedCount.ToString() + ")";
             }
         }
         catch (Exception ex)

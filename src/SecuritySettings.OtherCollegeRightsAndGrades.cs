@@ -491,7 +491,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             lblerrvel.Visible = false;
             FpSpread1.SaveChanges();
             FarPoint.Web.Spread.SheetView Sheetview1 = FpSpread1.Sheets[0];
-            int rowCnt = 0, flat = 0;
+            int rowCnt = 0, previousRow = 0;
             rowCnt = Sheetview1.RowCount;
             Sheetview1.RowCount = Sheetview1.RowCount + 1;
 
@@ -503,7 +503,7 @@ public partial class SecuritySettings : System.Web.UI.Page
 
             FarPoint.Web.Spread.DoubleCellType mark = new FarPoint.Web.Spread.DoubleCellType();
             mark.FormatString = System.Windows.Forms.MaskFormat.ExcludePromptAndLiterals.ToString();
-            mark.MaximumValue = Convert.ToInt32(100);
+            mark.MaximumValue = 100;
             mark.MinimumValue = 0;
             mark.ErrorMessage = "Enter valid Number";
             FpSpread1.Sheets[0].Columns[0].CellType = mark;
@@ -512,12 +512,12 @@ public partial class SecuritySettings : System.Web.UI.Page
             FpSpread1.Sheets[0].Columns[4].Visible = false;
             FpSpread1.Sheets[0].Columns[4].Locked = true;
 
-            flat = FpSpread1.Sheets[0].RowCount - 2;
+            previousRow = FpSpread1.Sheets[0].RowCount - 2;
             if (rowCnt != 0)
             {
-                if (FpSpread1.Sheets[0].Cells[flat, 1].Text != "" && FpSpread1.Sheets[0].Cells[flat, 0].Text != "" && FpSpread1.Sheets[0].Cells[flat, 2].Text != "")
+                if (FpSpread1.Sheets[0].Cells[previousRow, 1].Text != "" && FpSpread1.Sheets[0].Cells[previousRow, 0].Text != "" && FpSpread1.Sheets[0].Cells[previousRow, 2].Text != "")
                 {
-                    double beforeval = Convert.ToDouble(FpSpread1.Sheets[0].Cells[flat, 1].Text);
+                    double beforeval = Convert.ToDouble(FpSpread1.Sheets[0].Cells[previousRow, 1].Text);
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 1, 0].CellType = mark;
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 1, 0].Text = Convert.ToString(beforeval + 0.01);
                 }

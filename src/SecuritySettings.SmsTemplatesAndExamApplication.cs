@@ -844,13 +844,13 @@ public partial class SecuritySettings : System.Web.UI.Page
     {
         try
         {
-            string qry_selcet_head = "select header_name,header_id from Acctheader where header_name not in ('arrear')";
-            DataSet ds_headloal_exam_master = dasri.select_method_wo_parameter(qry_selcet_head, "Text");
+            string qry_select_head = "select header_name,header_id from Acctheader where header_name not in ('arrear')";
+            DataSet ds_head_exam_master = dasri.select_method_wo_parameter(qry_select_head, "Text");
             ddleappheader.Items.Clear();
             ddleappledger.Items.Clear();
-            if (ds_headloal_exam_master.Tables[0].Rows.Count > 0)
+            if (ds_head_exam_master.Tables[0].Rows.Count > 0)
             {
-                ddleappheader.DataSource = ds_headloal_exam_master;
+                ddleappheader.DataSource = ds_head_exam_master;
                 ddleappheader.DataTextField = "header_name";
                 ddleappheader.DataValueField = "header_id";
                 ddleappheader.DataBind();

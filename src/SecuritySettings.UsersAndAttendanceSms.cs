@@ -320,20 +320,20 @@ public partial class SecuritySettings : System.Web.UI.Page
         try
         {
             txtselect.Text = string.Empty;
-            string issuemonth = string.Empty;
+            string hour = string.Empty;
             for (int i = 0; i < Chkselecthours.Items.Count; i++)
             {
                 if (Chkselecthours.Items[i].Selected == true)
                 {
-                    issuemonth = Chkselecthours.Items[i].Text;
+                    hour = Chkselecthours.Items[i].Text;
 
                     if (txtselect.Text == "")
                     {
-                        txtselect.Text = issuemonth;
+                        txtselect.Text = hour;
                     }
                     else
                     {
-                        txtselect.Text = txtselect.Text + "," + issuemonth;
+                        txtselect.Text = txtselect.Text + "," + hour;
                     }
                 }
             }
@@ -543,12 +543,12 @@ public partial class SecuritySettings : System.Web.UI.Page
             chkNRNEMaxSubject.Checked = false;
             chkOnlinePaymentMaxSubject.Checked = false;
 
-            int seatcout = 0;
+            int selectedCount = 0;
             for (int i = 0; i < ddluser.Items.Count; i++)
             {
                 if (ddluser.Items[i].Selected == true)
                 {
-                    seatcout++;
+                    selectedCount++;
 
                 }
             }
@@ -557,12 +557,12 @@ public partial class SecuritySettings : System.Web.UI.Page
             // With no users selected, the all-users box is unchecked and txtuser shows the
             // prompt. An empty list also lands here, because 0 is tested before the full-count
             // branch.
-            if (seatcout == 0)
+            if (selectedCount == 0)
             {
                 chk_alluser.Checked = false;
                 txtuser.Text = "- - Select - -";
             }
-            else if (seatcout == ddluser.Items.Count)
+            else if (selectedCount == ddluser.Items.Count)
             {
                 chk_alluser.Checked = true;
                 txtuser.Text = "User(" + ddluser.Items.Count + ")";
@@ -571,7 +571,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 // A partial selection shows its count. For example, 2 of 5 users gives "User(2)".
                 chk_alluser.Checked = false;
-                txtuser.Text = "User(" + seatcout + ")";
+                txtuser.Text = "User(" + selectedCount + ")";
             }
             bindstaffcode();
             ddl_otCol_CheckedChanged(sender, e);
