@@ -29,10 +29,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 string edu_level = EscapeSql(ddleduction_level.SelectedItem.Text);
                 string date = fromdate.Text;
                 string date2 = todate.Text;
-                string fdate = date;
-                string[] split = fdate.Split(new Char[] { '/' });
-                string tdate = date2;
-                string[] split1 = tdate.Split(new Char[] { '/' });
+                string[] split = date.Split(new Char[] { '/' });
+                string[] split1 = date2.Split(new Char[] { '/' });
                 // The box text is taken as day/month/year and rebuilt month first before parsing
                 // with the invariant culture, which puts the month first. Text without two '/'
                 // separators throws here, and the catch shows "Not Saved".
@@ -88,10 +86,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 string date = fromdatecode.Text;
                 string date2 = todatecode.Text;
 
-                string fdate = date;
-                string[] split = fdate.Split(new Char[] { '/' });
-                string tdate = date2;
-                string[] split1 = tdate.Split(new Char[] { '/' });
+                string[] split = date.Split(new Char[] { '/' });
+                string[] split1 = date2.Split(new Char[] { '/' });
                 DateTime dt = Convert.ToDateTime(split[1] + '/' + split[0] + '/' + split[2], System.Globalization.CultureInfo.InvariantCulture);
                 DateTime dt1 = Convert.ToDateTime(split1[1] + '/' + split1[0] + '/' + split1[2], System.Globalization.CultureInfo.InvariantCulture);
                 if (dt1 >= dt)
@@ -139,10 +135,8 @@ public partial class SecuritySettings : System.Web.UI.Page
                 string date = fromdateapplication.Text;
                 string date2 = todateapplication.Text;
 
-                string fdate = date;
-                string[] split = fdate.Split(new Char[] { '/' });
-                string tdate = date2;
-                string[] split1 = tdate.Split(new Char[] { '/' });
+                string[] split = date.Split(new Char[] { '/' });
+                string[] split1 = date2.Split(new Char[] { '/' });
                 DateTime dt = Convert.ToDateTime(split[1] + '/' + split[0] + '/' + split[2], System.Globalization.CultureInfo.InvariantCulture);
                 DateTime dt1 = Convert.ToDateTime(split1[1] + '/' + split1[0] + '/' + split1[2], System.Globalization.CultureInfo.InvariantCulture);
                 if (dt1 >= dt)
@@ -427,8 +421,7 @@ public partial class SecuritySettings : System.Web.UI.Page
     {
         try
         {
-            string savequery = dasri.GetFunctionv("select value from COE_Master_Settings where settings = 'min Ica Moderation " + EscapeSql(ddlminicamode.SelectedItem.Text) + "'");
-            txtminicamode.Text = savequery;
+            txtminicamode.Text = dasri.GetFunctionv("select value from COE_Master_Settings where settings = 'min Ica Moderation " + EscapeSql(ddlminicamode.SelectedItem.Text) + "'");
         }
         catch (Exception ex)
         {

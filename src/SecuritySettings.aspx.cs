@@ -265,8 +265,7 @@ public partial class SecuritySettings : System.Web.UI.Page
             {
                 // The lookup key is "MaxExternalMark " followed by the selected item's text, so an
                 // item "B.Sc" reads the row "MaxExternalMark B.Sc". A blank result empties TextBox1.
-                string gettxt = dasri.GetFunctionv("select value from COE_Master_Settings where settings = 'MaxExternalMark " + EscapeSql(DropDownList1.SelectedItem.Text) + "'");
-                TextBox1.Text = gettxt;
+                TextBox1.Text = dasri.GetFunctionv("select value from COE_Master_Settings where settings = 'MaxExternalMark " + EscapeSql(DropDownList1.SelectedItem.Text) + "'");
             }
         }
         catch (Exception ex)
